@@ -1,0 +1,31 @@
+using UnityEngine;
+
+public class Btypini2 : MonoBehaviour {
+	
+	public GameObject BB;
+	
+	// Use this for initialization
+	public void Start () {
+		
+	}
+	
+	// Update is called once per frame
+	public void Update () {
+		
+	}
+	 public void OnMouseUp()
+    {
+			BB.GetComponent<add>().TypeBox=3;
+    }
+	 public void OnMouseOver()
+		    {
+			 BB.GetComponent<add>().noo=1;
+		    }
+	 public void OnMouseExit()
+		    {
+			BB.GetComponent<add>().noo=0;
+		    }
+	 public void Main () {
+		
+	 }
+}
