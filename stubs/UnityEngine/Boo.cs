@@ -1,0 +1,82 @@
+// Stand-in for the UnityScript runtime (Boo.Lang, Boo.Lang.Runtime, UnityScript.Lang) that the
+// scripts compiled from UnityScript call.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+
+namespace Boo.Lang
+{
+    // An object whose enumerator is a generator's state machine.
+    public abstract class GenericGenerator<T> : IEnumerable<T>
+    {
+        public abstract IEnumerator<T> GetEnumerator();
+
+        IEnumerator IEnumerable.GetEnumerator()
+        {
+            return GetEnumerator();
+        }
+    }
+
+    // The base of a generator's state machine: MoveNext runs from _state to the next Yield.
+    public abstract class GenericGeneratorEnumerator<T> : IEnumerator<T>
+    {
+        protected T _current;
+        protected int _state;
+
+        public T Current
+        {
+            get { return _current; }
+        }
+
+        object IEnumerator.Current
+        {
+            get { return _current; }
+        }
+
+        public abstract bool MoveNext();
+
+        protected bool Yield(int state, T value)
+        {
+            _state = state;
+            _current = value;
+            return true;
+        }
+
+        public void Reset()
+        {
+            throw new NotSupportedException();
+        }
+
+        public void Dispose()
+        {
+        }
+    }
+}
+
+namespace Boo.Lang.Runtime
+{
+    public static class RuntimeServices
+    {
+        // UnityScript's +: a string and a number join as text.
+        public static string op_Addition(object left, object right)
+        {
+            return string.Concat(left, right);
+        }
+
+        public static int UnboxInt32(object value)
+        {
+            return Convert.ToInt32(value);
+        }
+    }
+}
+
+namespace UnityScript.Lang
+{
+    public static class UnityRuntimeServices
+    {
+        public static IEnumerator GetEnumerator(object collection)
+        {
+            return ((IEnumerable)collection).GetEnumerator();
+        }
+    }
+}
