@@ -81,6 +81,12 @@ namespace UnityEngine
             Input.Clear();
         }
 
+        // Every object of the scene, inactive ones too.
+        public static GameObject[] Objects
+        {
+            get { return GameObject.all.ToArray(); }
+        }
+
         // True while a coroutine waits for a later frame (the game's coroutines wait for a WWW).
         public static bool Waiting
         {
