@@ -17,6 +17,7 @@ public abstract class Play
     {
         Directory.SetCurrentDirectory(folder);
         Scene.Build(intro);
+        Host.Frame();
     }
 
     protected static add Game

@@ -6,7 +6,7 @@ public class StartTest : Play
     [Fact]
     public void DefaultWorldIsAFloorOf441AndOneBlockAbove()
     {
-        string output = Run("frame", "list clone");
+        string output = Run("list clone");
 
         Assert.EndsWith("count: 442\n", output);
         Assert.Equal(442, add.playerInventory.Count);

@@ -39,7 +39,7 @@ public class delett : MonoBehaviour
                     add.playerInventory.RemoveAt(index);
                     add.types.RemoveAt(index);
                     Destroy(seeamuobj);
-                    if (tag == "dor")
+                    if (seeamuobj.tag == "dor")
                     {
                         index = add.playerInventory.IndexOf(new Vector3(seeamuobj.transform.position.x, seeamuobj.transform.position.y + 1, seeamuobj.transform.position.z));
                         add.playerInventory.RemoveAt(index);
