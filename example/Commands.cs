@@ -117,12 +117,14 @@ public static class Commands
             Host.Frame();
     }
 
+    // The frame that the GUI input goes to, and the next, which draws what it changed.
     private static void Input()
     {
         Host.Frame();
         string missed = GUI.Missed();
         if (missed != null)
             Console.WriteLine("nothing drawn takes " + missed);
+        Host.Frame();
         Settle();
     }
 

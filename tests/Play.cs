@@ -20,6 +20,25 @@ public abstract class Play
         Host.Frame();
     }
 
+    private static HttpListener server;
+
+    // Starts the world server stand-in on a free port, with a copy of the preset worlds, and points
+    // the game's addresses at it; returns its folder of worlds.
+    protected string Serve()
+    {
+        server?.Stop();
+        string worlds = Directory.CreateDirectory(Path.Combine(folder, "server")).FullName;
+        foreach (string file in Directory.GetFiles(WorldServer.Presets))
+            File.Copy(file, Path.Combine(worlds, Path.GetFileName(file)));
+        TcpListener probe = new TcpListener(IPAddress.Loopback, 0);
+        probe.Start();
+        string address = "http://127.0.0.1:" + ((IPEndPoint)probe.LocalEndpoint).Port;
+        probe.Stop();
+        server = WorldServer.Start(address + "/", worlds);
+        Environment.SetEnvironmentVariable("WWW_SERVER", address);
+        return worlds;
+    }
+
     protected static add Game
     {
         get { return GameObject.Find("BB").GetComponent<add>(); }

@@ -129,6 +129,7 @@ public static class WorldServer
     private static void Send(HttpListenerContext context, byte[] data, string type)
     {
         context.Response.ContentType = type;
+        context.Response.ContentLength64 = data.Length;
         context.Response.OutputStream.Write(data, 0, data.Length);
     }
 }

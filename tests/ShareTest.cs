@@ -1,0 +1,112 @@
+using System.IO;
+using System.Net.Http;
+using UnityEngine;
+using Xunit;
+
+// Sharing the world on the studio's world server and downloading the worlds that others shared (J13, J14).
+public class ShareTest : Play
+{
+    private static load Browser
+    {
+        get { return GameObject.Find("load").GetComponent<load>(); }
+    }
+
+    [Fact]
+    public void SaveAsSendsTheWorldAndOpensItsPage()
+    {
+        string worlds = Serve();
+        Run("rclick 3,0,3", "click SaveBtn");
+        Assert.Contains("window Save as", GUI.Drawn);
+
+        Run("type World Name=Castle", "type Autor Name=Ann", "type Additional=tall tower", "gui Send");
+        string[] world = File.ReadAllLines(Path.Combine(worlds, "502.txt"));
+        string[] blocks = { "", "", "", "" };
+        for (int n = 0; n < add.types.Count; n++)
+        {
+            blocks[0] += "," + add.types[n];
+            blocks[1] += "," + add.playerInventory[n].x;
+            blocks[2] += "," + add.playerInventory[n].y;
+            blocks[3] += "," + add.playerInventory[n].z;
+        }
+        Assert.Equal(441, add.types.Count);
+        Assert.Equal(blocks, world[0..4]);
+        Assert.Equal(new[] { "Castle", "Ann", "tall tower" }, world[4..7]);
+        Assert.Contains("window Page created...", GUI.Drawn);
+
+        string output = Run("gui Open Page");
+        string page = output.Trim().Substring("Application.OpenURL ".Length);
+        Assert.EndsWith("/minecraft/502.html", page);
+        string html = new HttpClient().GetStringAsync(page).Result;
+        Assert.Contains("Castle", html);
+        Assert.Contains("Blocks: 441", html);
+
+        Run("gui Close");
+        Assert.DoesNotContain("window Page created...", GUI.Drawn);
+    }
+
+    [Fact]
+    public void TheSaveButtonClosesAnOpenForm()
+    {
+        Run("click SaveBtn", "click SaveBtn");
+
+        Assert.DoesNotContain("window Save as", GUI.Drawn);
+    }
+
+    [Fact]
+    public void LoadListsTheSharedWorldsAndDownloadsTheOnePicked()
+    {
+        Serve();
+        Run("click load");
+        Assert.Contains("grid 18 cells", GUI.Drawn);
+        Assert.False(Browser.annew.interactable);
+        Assert.False(Browser.alld.interactable);
+        Assert.Equal(9, Browser.selStrings.Length);
+        Assert.NotSame(Browser.telo, Browser.selImages[7]);
+        Assert.Same(Browser.telo, Browser.selImages[8]);
+
+        Run("pick 2");
+        Assert.Equal(File.ReadAllBytes(Path.Combine(WorldServer.Presets, "474.txt")), File.ReadAllBytes("data/saves/474.txt~preset-474.png"));
+        Assert.True(Directory.Exists("data/save"));
+        Assert.True(Directory.Exists("data/474.txt.minecraft/saves"));
+
+        Run("click load", "gui CLOSE");
+        Assert.True(Browser.annew.interactable);
+        Assert.True(Browser.allocal.interactable);
+        Assert.True(Browser.aloadttl.interactable);
+        Assert.True(Browser.alld.interactable);
+    }
+
+    [Fact]
+    public void LoadPagesBy18()
+    {
+        string worlds = Serve();
+        for (int n = 1; n <= 12; n++)
+            File.Copy(Path.Combine(worlds, "423.txt"), Path.Combine(worlds, n + ".txt"));
+
+        Run("click load");
+        Assert.Equal(19, Browser.selStrings.Length);
+        Assert.Equal("1.txt~preset-423.png", Browser.selStrings[0]);
+
+        Run("gui >>");
+        Assert.Equal(18, Browser.zdvig);
+        Assert.Equal(new[] { "500.txt~preset-500.png", "501.txt~preset-501.png", "" }, Browser.selStrings);
+
+        Run("gui <<");
+        Assert.Equal(0, Browser.zdvig);
+        Assert.Equal(19, Browser.selStrings.Length);
+    }
+
+    [Fact]
+    public void AnEmptyCellOrANameLeavingDataDownloadsNothing()
+    {
+        string worlds = Serve();
+        File.WriteAllLines(Path.Combine(worlds, "502.txt"), new[] { ",6", ",0", ",0", ",0", "x", "y", "z", "x/../../../../../../../../../../tmp/escaped" });
+
+        Run("click load", "pick 9");
+        Assert.False(Directory.Exists("data"));
+
+        Run("click load", "pick 8");
+        Assert.False(Directory.Exists("data"));
+        Assert.False(File.Exists("/tmp/escaped"));
+    }
+}
