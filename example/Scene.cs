@@ -7,7 +7,8 @@ using UnityEngine.UI;
 
 public static class Scene
 {
-    // Every block template, parked below y -10: GameObject.Find finds them by name.
+    // Every block template, parked below y -10: GameObject.Find finds them by name. Missing art: a blank
+    // material named after the template.
     private static readonly string templates = "Cube Cube1 Cube2 Cube3 Cube4 Cube5 Cube6 Cube7 Cube8 Cube9 Cube10 Sphere kva travaza grz mihail"
         + " cbe-34a cbez cbez-2 st_front st_back st_left st_right st_front- st_back- st_left- st_right- elevator"
         + " krovatko krovatko1 krovatko2 krovatko3 divanna divanna1 divanna2 divanna3 shkafe shkafe1 shkafe2 shkafe3"
@@ -50,7 +51,7 @@ public static class Scene
         {
             GameObject template = Make(name, 0, -20, 0);
             template.AddComponent<mouse>();
-            template.AddComponent<Renderer>();
+            template.AddComponent<Renderer>().materials = new[] { new Material { name = name } };
         }
         GameObject.Find("elevator").AddComponent<liftik>();
 

@@ -13,9 +13,13 @@ public abstract class Play
 {
     protected readonly string folder = Directory.CreateTempSubdirectory("cubeisland").FullName;
 
-    protected Play(int intro = 0)
+    protected readonly string worlds;
+
+    protected Play(int intro = 0, bool serve = false)
     {
         Directory.SetCurrentDirectory(folder);
+        if (serve)
+            worlds = Serve();
         Scene.Build(intro);
         Host.Frame();
     }
@@ -24,7 +28,7 @@ public abstract class Play
 
     // Starts the world server stand-in on a free port, with a copy of the preset worlds, and points
     // the game's addresses at it; returns its folder of worlds.
-    protected string Serve()
+    private string Serve()
     {
         server?.Stop();
         string worlds = Directory.CreateDirectory(Path.Combine(folder, "server")).FullName;
@@ -70,5 +74,24 @@ public abstract class Play
     protected static GameObject At(float x, float y, float z)
     {
         return Commands.Target(x + "," + y + "," + z);
+    }
+
+    // The lists hold the world's lines types, x, y, z, and each block but a door's upper cell stands at its cell.
+    protected static void AssertWorld(string[] world)
+    {
+        string[] types = world[0].Split(','), x = world[1].Split(','), y = world[2].Split(','), z = world[3].Split(',');
+        Assert.Equal(types.Length - 1, add.types.Count);
+        for (int n = 1; n < types.Length; n++)
+        {
+            Vector3 cell = new Vector3(float.Parse(x[n]), float.Parse(y[n]), float.Parse(z[n]));
+            Assert.Equal(cell, add.playerInventory[n - 1]);
+            Assert.Equal(int.Parse(types[n]), add.types[n - 1]);
+            Assert.Equal(types[n] != "9999", At(cell.x, cell.y, cell.z) != null);
+        }
+    }
+
+    protected static GameObject Named(string name)
+    {
+        return Commands.Target(name);
     }
 }

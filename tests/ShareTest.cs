@@ -6,6 +6,10 @@ using Xunit;
 // Sharing the world on the studio's world server and downloading the worlds that others shared (J13, J14).
 public class ShareTest : Play
 {
+    public ShareTest() : base(0, true)
+    {
+    }
+
     private static load Browser
     {
         get { return GameObject.Find("load").GetComponent<load>(); }
@@ -14,7 +18,6 @@ public class ShareTest : Play
     [Fact]
     public void SaveAsSendsTheWorldAndOpensItsPage()
     {
-        string worlds = Serve();
         Run("rclick 3,0,3", "click SaveBtn");
         Assert.Contains("window Save as", GUI.Drawn);
 
@@ -55,7 +58,6 @@ public class ShareTest : Play
     [Fact]
     public void LoadListsTheSharedWorldsAndDownloadsTheOnePicked()
     {
-        Serve();
         Run("click load");
         Assert.Contains("grid 18 cells", GUI.Drawn);
         Assert.False(Browser.annew.interactable);
@@ -79,7 +81,6 @@ public class ShareTest : Play
     [Fact]
     public void LoadPagesBy18()
     {
-        string worlds = Serve();
         for (int n = 1; n <= 12; n++)
             File.Copy(Path.Combine(worlds, "423.txt"), Path.Combine(worlds, n + ".txt"));
 
@@ -99,7 +100,6 @@ public class ShareTest : Play
     [Fact]
     public void AnEmptyCellOrANameLeavingDataDownloadsNothing()
     {
-        string worlds = Serve();
         File.WriteAllLines(Path.Combine(worlds, "502.txt"), new[] { ",6", ",0", ",0", ",0", "x", "y", "z", "x/../../../../../../../../../../tmp/escaped" });
 
         Run("click load", "pick 9");
