@@ -15,13 +15,15 @@ public abstract class Play
 
     protected readonly string worlds;
 
-    protected Play(int intro = 0, bool serve = false)
+    // The scene built and loaded, then (unless start is false) its first frame run.
+    protected Play(int intro = 0, bool serve = false, bool start = true)
     {
         Directory.SetCurrentDirectory(folder);
         if (serve)
             worlds = Serve();
         Scene.Build(intro);
-        Host.Frame();
+        if (start)
+            Host.Frame();
     }
 
     private static HttpListener server;

@@ -1,5 +1,6 @@
 using System.IO;
 using System.Net.Http;
+using System.Threading.Tasks;
 using UnityEngine;
 using Xunit;
 
@@ -16,7 +17,7 @@ public class ShareTest : Play
     }
 
     [Fact]
-    public void SaveAsSendsTheWorldAndOpensItsPage()
+    public async Task SaveAsSendsTheWorldAndOpensItsPage()
     {
         Run("rclick 3,0,3", "click SaveBtn");
         Assert.Contains("window Save as", GUI.Drawn);
@@ -39,7 +40,7 @@ public class ShareTest : Play
         string output = Run("gui Open Page");
         string page = output.Trim().Substring("Application.OpenURL ".Length);
         Assert.EndsWith("/minecraft/502.html", page);
-        string html = new HttpClient().GetStringAsync(page).Result;
+        string html = await new HttpClient().GetStringAsync(page);
         Assert.Contains("Castle", html);
         Assert.Contains("Blocks: 441", html);
 
