@@ -71,12 +71,10 @@ namespace UnityEngine
             {
                 obj.destroyed = true;
                 if (obj is GameObject gameObject)
-                {
-                    GameObject.all.Remove(gameObject);
                     foreach (Component component in gameObject.components)
                         component.destroyed = true;
-                }
             }
+            GameObject.all.RemoveAll(o => o.destroyed);
             pendingDestroy.Clear();
             Input.Clear();
         }

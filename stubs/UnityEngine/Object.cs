@@ -20,8 +20,6 @@ namespace UnityEngine
 
         public static T Instantiate<T>(T original) where T : Object
         {
-            if (original is Component component)
-                return (T)(Object)component.gameObject.Clone().GetComponent(component.GetType());
             return (T)(Object)((GameObject)(Object)original).Clone();
         }
 
@@ -74,11 +72,6 @@ namespace UnityEngine
             transform.go = this;
             components.Add(transform);
             all.Add(this);
-        }
-
-        public GameObject gameObject
-        {
-            get { return this; }
         }
 
         public bool activeSelf
