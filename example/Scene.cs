@@ -32,7 +32,7 @@ public static class Scene
         Make("zadi", -1000, -1000, -1000).tag = "zadi";
         foreach (string name in "rgths lfts frwrds bcks upss ttlo cnvs loadttl zi zil zif Explode sap pik losik palka ble Sd".Split(' '))
             Make(name);
-        GameObject.Find("ble").transform.position = new Vector3(7, -300, 7);
+        GameObject.Find("ble").transform.position = new Vector3(7, -300, 7); // the pivot marker, off the pivot until pivotset starts
 
         add game = BB.AddComponent<add>();
         game.intro = intro;

@@ -98,6 +98,10 @@ public class BuildTest : Play
         Run("click tupini-501", "click -10,0,-10", "click Upper");
         Assert.True(add.types.FindAll(type => type == 53 || type == 54 || type == 57).Count > 20);
 
+        Run("click tupini-154", "click 5,0,-10", "click Ao");
+        Assert.Contains(71, add.types);
+        Assert.Contains(78, add.types);
+
         Run("click tupini-86", "click 0,1,0", "click Ao");
         Assert.Equal(3, TypeAt(0, 2, 0));
         Run("click tupini-86", "click 0,2,0", "click cu-One");
@@ -109,6 +113,25 @@ public class BuildTest : Play
         Run("click tupini-148", "click -10,0,5", "click Ao");
         Assert.Equal(148, TypeAt(-10, 1, 5));
         Assert.True(At(-10, 1, 5).transform.rotation.w < 0.71f);
+    }
+
+    [Fact]
+    public void RockAndWaterStructuresSpreadFromTheirCell()
+    {
+        int count = add.types.Count;
+        Run("click tupini-502", "click -10,0,5", "click cu-three");
+        Assert.Equal(502, TypeAt(-11, 0, 5));
+        Assert.True(add.types.Count > count + 5);
+
+        count = add.types.Count;
+        Run("click tupini-503", "click 10,0,-8", "click cu-One");
+        Assert.Equal(503, TypeAt(11, 0, -8));
+        Assert.True(add.types.Count > count + 20);
+
+        count = add.types.Count;
+        Run("click tupini-156", "click -5,0,-10", "click cu-two");
+        Assert.Equal(156, TypeAt(-5, 0, -11));
+        Assert.True(add.types.Count > count + 20);
     }
 
     [Fact]
@@ -126,6 +149,18 @@ public class BuildTest : Play
         Assert.Equal(83, TypeAt(5, 0, 11));
         Run("click tupini-82", "click 5,0,-10", "click cu-two");
         Assert.Equal(82, TypeAt(5, 0, -11));
+
+        Run("click tupini-137", "click 7,0,10", "click cu-four");
+        Assert.Equal(761, TypeAt(7, 0, 11));
+        Assert.Equal(9999, TypeAt(7, 1, 11));
+        Assert.Equal("dor", At(7, 0, 11).tag);
+
+        Run("click tupini-142", "click 10,0,5", "click cu-One");
+        Assert.Equal(144, TypeAt(11, 0, 5));
+        Run("click tupini-125", "click 2,0,-10", "click cu-two");
+        Assert.Equal(126, TypeAt(2, 0, -11));
+        Run("click tupini-152", "click -3,0,10", "click cu-four");
+        Assert.Equal(153, TypeAt(-3, 0, 11));
 
         Run("click tupini-100", "click -10,0,0", "click cu-three");
         Assert.Equal(101, TypeAt(-11, 0, 0));

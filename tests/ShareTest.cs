@@ -7,8 +7,10 @@ using Xunit;
 // Sharing the world on the studio's world server and downloading the worlds that others shared (J13, J14).
 public class ShareTest : Play
 {
+    // The water and the lava leave blocks in the world as they move: kept still here.
     public ShareTest() : base(0, true)
     {
+        Run("send water SetActive false", "send lava SetActive false");
     }
 
     private static load Browser
