@@ -171,17 +171,14 @@ public static class Scene
     private static void Wire()
     {
         Dictionary<string, string> faces = new Dictionary<string, string> { ["One"] = "cu-One", ["Two"] = "cu-two", ["Three"] = "cu-three", ["Four"] = "cu-four" };
+        Dictionary<string, GameObject> byName = new Dictionary<string, GameObject>();
+        foreach (GameObject o in Host.Objects)
+            byName[o.name] = o;
         foreach (GameObject o in Host.Objects)
             foreach (Component component in o.GetComponents())
                 foreach (FieldInfo field in component.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
-                    if (field.FieldType == typeof(GameObject) && field.GetValue(component) == null)
-                    {
-                        GameObject target = null;
-                        foreach (GameObject candidate in Host.Objects)
-                            if (candidate.name == (faces.TryGetValue(field.Name, out string face) ? face : field.Name))
-                                target = candidate;
-                        if (target != null)
-                            field.SetValue(component, target);
-                    }
+                    if (field.FieldType == typeof(GameObject) && field.GetValue(component) == null
+                        && byName.TryGetValue(faces.TryGetValue(field.Name, out string face) ? face : field.Name, out GameObject target))
+                        field.SetValue(component, target);
     }
 }

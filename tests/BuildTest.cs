@@ -9,11 +9,6 @@ public class BuildTest : Play
         return GameObject.Find(name).transform.position;
     }
 
-    private static int TypeAt(float x, float y, float z)
-    {
-        return add.types[add.playerInventory.IndexOf(new Vector3(x, y, z))];
-    }
-
     [Fact]
     public void SelectingABlockPutsTheFacesOnItsFreeNeighbours()
     {

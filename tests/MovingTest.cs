@@ -4,12 +4,6 @@ using Xunit;
 // What moves by itself: water, lava, the zombie, Misha and elevators (J15 to J19).
 public class MovingTest : Play
 {
-    private static int TypeAt(float x, float y, float z)
-    {
-        int index = add.playerInventory.IndexOf(new Vector3(x, y, z));
-        return index < 0 ? -1 : add.types[index];
-    }
-
     private static bool Beside(Vector3 cell, Vector3 from)
     {
         return Vector3.Distance(cell, from) == 1 && cell.y == from.y;
@@ -79,12 +73,6 @@ public class MovingFromTheStartTest : Play
 {
     public MovingFromTheStartTest() : base(0, false, false)
     {
-    }
-
-    private static int TypeAt(float x, float y, float z)
-    {
-        int index = add.playerInventory.IndexOf(new Vector3(x, y, z));
-        return index < 0 ? -1 : add.types[index];
     }
 
     [Fact]

@@ -73,6 +73,13 @@ public abstract class Play
         return GameObject.FindGameObjectsWithTag(tag).Length;
     }
 
+    // The type recorded for a cell, -1 for a free cell.
+    protected static int TypeAt(float x, float y, float z)
+    {
+        int index = add.playerInventory.IndexOf(new Vector3(x, y, z));
+        return index < 0 ? -1 : add.types[index];
+    }
+
     protected static GameObject At(float x, float y, float z)
     {
         return Commands.Target(x + "," + y + "," + z);

@@ -99,8 +99,6 @@ namespace UnityEngine
     {
         private static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
         private readonly byte[] data = new byte[0];
-        public string url;
-        public string error;
 
         public WWW(string url) : this(url, null)
         {
@@ -108,7 +106,6 @@ namespace UnityEngine
 
         public WWW(string url, WWWForm form)
         {
-            this.url = url;
             try
             {
                 string address = Address(url);
@@ -116,12 +113,10 @@ namespace UnityEngine
                     ? client.GetAsync(address).Result
                     : client.PostAsync(address, new FormUrlEncodedContent(form.fields)).Result;
                 data = response.Content.ReadAsByteArrayAsync().Result;
-                if (!response.IsSuccessStatusCode)
-                    error = (int)response.StatusCode + " " + response.ReasonPhrase;
             }
-            catch (Exception e)
+            catch (Exception)
             {
-                error = e.GetBaseException().Message;
+                // A request that fails gives no data: empty text and bytes.
             }
         }
 

@@ -91,13 +91,6 @@ namespace UnityEngine
             get { return coroutines.Count > 0; }
         }
 
-        // The object under the pointer; OnMouseExit/OnMouseEnter follow on the next frame.
-        public static GameObject Pointer
-        {
-            get { return pointer; }
-            set { pointer = value; }
-        }
-
         // Left (0) or right (1) button down in one frame, up in the next, the pointer on target.
         public static void Click(GameObject target, int button)
         {
