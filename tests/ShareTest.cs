@@ -1,3 +1,4 @@
+using System;
 using System.IO;
 using System.Net.Http;
 using System.Threading.Tasks;
@@ -48,6 +49,14 @@ public class ShareTest : Play
 
         Run("gui Close");
         Assert.DoesNotContain("window Page created...", GUI.Drawn);
+
+        // A failed upload leaves the form open and shows no page.
+        string server = Environment.GetEnvironmentVariable("WWW_SERVER");
+        Environment.SetEnvironmentVariable("WWW_SERVER", server + "/gone");
+        Run("click SaveBtn", "gui Send");
+        Environment.SetEnvironmentVariable("WWW_SERVER", server);
+        Assert.Contains("window Save as", GUI.Drawn);
+        Assert.DoesNotContain("window Page created...", GUI.Drawn);
     }
 
     [Fact]
@@ -74,6 +83,12 @@ public class ShareTest : Play
         Assert.True(Directory.Exists("data/save"));
         Assert.True(Directory.Exists("data/474.txt.minecraft/saves"));
 
+        // A failed download keeps the file downloaded before.
+        Run("click load");
+        File.Delete(Path.Combine(worlds, "474.txt"));
+        Run("pick 2");
+        Assert.Equal(File.ReadAllBytes(Path.Combine(WorldServer.Presets, "474.txt")), File.ReadAllBytes("data/saves/474.txt~preset-474.png"));
+
         Run("click load", "gui CLOSE");
         Assert.True(Browser.annew.interactable);
         Assert.True(Browser.allocal.interactable);
@@ -98,6 +113,12 @@ public class ShareTest : Play
         Run("gui <<");
         Assert.Equal(0, Browser.zdvig);
         Assert.Equal(19, Browser.selStrings.Length);
+
+        // Back to the first page while the thumbnails of the second load.
+        GUI.Press(">>");
+        Run("frame 2", "gui <<");
+        Assert.Equal(0, Browser.zdvig);
+        Assert.Equal(19, Browser.selStrings.Length);
     }
 
     [Fact]
@@ -105,7 +126,8 @@ public class ShareTest : Play
     {
         File.WriteAllLines(Path.Combine(worlds, "502.txt"), new[] { ",6", ",0", ",0", ",0", "x", "y", "z", "x/../../../../../../../../../../tmp/escaped" });
 
-        Run("click load", "pick 9");
+        Run("click load", "pick 9", "pick 12", "gui CLOSE");
+        Assert.DoesNotContain("grid 18 cells", GUI.Drawn);
         Assert.False(Directory.Exists("data"));
 
         Run("click load", "pick 8");

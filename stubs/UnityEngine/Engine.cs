@@ -99,6 +99,7 @@ namespace UnityEngine
     {
         private static readonly HttpClient client = new HttpClient { Timeout = TimeSpan.FromSeconds(30) };
         private readonly byte[] data = new byte[0];
+        public string error;
 
         public WWW(string url) : this(url, null)
         {
@@ -113,10 +114,13 @@ namespace UnityEngine
                     ? client.GetAsync(address).Result
                     : client.PostAsync(address, new FormUrlEncodedContent(form.fields)).Result;
                 data = response.Content.ReadAsByteArrayAsync().Result;
+                if (!response.IsSuccessStatusCode)
+                    error = (int)response.StatusCode + " " + response.ReasonPhrase;
             }
-            catch (Exception)
+            catch (Exception e)
             {
-                // A request that fails gives no data: empty text and bytes.
+                // A request that fails gives no data: empty text and bytes, and its error.
+                error = e.GetBaseException().Message;
             }
         }
 

@@ -117,7 +117,7 @@ public partial class load : MonoBehaviour
             int x = (w - ww) / 2;
             int y = (h - hh) / 2;
             selGridInt = GUI.SelectionGrid(new Rect(x, y, ww, hh), selGridInt, selImages, 6);
-            if (selGridInt > -1)
+            if (selGridInt > -1 && selGridInt < selStrings.Length)
             {
                 print(selGridInt);
                 zad = selStrings[selGridInt];
@@ -236,8 +236,7 @@ public partial class load : MonoBehaviour
                         www = null;
                         pihal = 0;
                         piha = 0;
-                        if (zdvig - 18 >= 0)
-                            heroza();
+                        heroza();
 
                     }
                     print(comSubSub[1]);
@@ -333,6 +332,11 @@ public partial class load : MonoBehaviour
 
         }
 
+        if (loadUrl.error != null)
+        {
+            Debug.Log(loadUrl.error);
+            yield break;
+        }
         byte[] results = loadUrl.bytes;
         File.WriteAllBytes(storeWhereWayTwo + zad, results);
         Debug.Log("ANIme");

@@ -493,6 +493,12 @@ Application.OpenURL( zdr);
 
                 yield return www;
 
+				if (www.error != null)
+				{
+					Debug.Log(www.error);
+					yield break;
+				}
+
 
 
 				zdr = www.text;

@@ -52,7 +52,7 @@ public class cuOne : MonoBehaviour
     public int tica;
     public int zd;
     public string psi = string.Empty;
-    public int randl = UnityEngine.Random.Range(0, 3);
+    public int randl;
     public int clu = 57;
     public int chmo;
     public int xchmo;
@@ -64,6 +64,7 @@ public class cuOne : MonoBehaviour
     public virtual void Start()
     {
         chelo = GameObject.FindGameObjectWithTag("zadi");
+        randl = UnityEngine.Random.Range(0, 3);
     }
     public virtual void rotazey()
     {
