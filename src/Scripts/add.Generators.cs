@@ -6,7 +6,7 @@ using UnityEngine;
 using UnityScript.Lang;
 using System.Collections.Generic;
 
-public partial class @add : MonoBehaviour {
+public partial class add : MonoBehaviour {
 	public virtual void Startra()
 	{
 		float single;
@@ -521,18 +521,18 @@ public partial class @add : MonoBehaviour {
 	}
 
 	[Serializable]
-	internal sealed partial class d : GenericGenerator<WWW>
+	internal sealed partial class PrefloadGenerator : GenericGenerator<WWW>
 	{
-		internal add af;
+		internal add self;
 
-		public d(add self_)
+		public PrefloadGenerator(add self_)
 		{
-			af = self_;
+			self = self_;
 		}
 
 		public override IEnumerator<WWW> GetEnumerator()
 		{
-			return new add.d.f(af);
+			return new Enumerator(self);
 		}
 	}
 }

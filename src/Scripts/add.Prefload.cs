@@ -1,23 +1,22 @@
 using System;
 using Boo.Lang;
-using Boo.Lang.Runtime;
 using UnityEngine;
 
-public partial class @add : MonoBehaviour {
-	internal sealed partial class d
+public partial class add : MonoBehaviour {
+	internal sealed partial class PrefloadGenerator
 	{
 		// prefload: loads a world into the game, the one savelocal saved (pintro 1) or the file platon
 		// of the world server; four lines types, x, y, z, each number preceded by a comma.
 		[Serializable]
-		internal sealed class f : GenericGeneratorEnumerator<WWW>
+		internal sealed class Enumerator : GenericGeneratorEnumerator<WWW>
 		{
-			internal add af;
+			internal add self;
 
 			internal WWW www;
 
-			public f(add self_)
+			public Enumerator(add self_)
 			{
-				af = self_;
+				self = self_;
 			}
 
 			public override bool MoveNext()
@@ -31,9 +30,9 @@ public partial class @add : MonoBehaviour {
 					case 1:
 						break;
 					default:
-						if (af.pintro != 1)
+						if (self.pintro != 1)
 						{
-							www = new WWW("http://worlds-mirror.example/minecraft/" + af.platon);
+							www = new WWW("http://worlds-mirror.example/minecraft/" + self.platon);
 							return Yield(2, www);
 						}
 						world(PlayerPrefs.GetString("types"), PlayerPrefs.GetString("coordX"), PlayerPrefs.GetString("coordY"), PlayerPrefs.GetString("coordZ"));
@@ -55,22 +54,21 @@ public partial class @add : MonoBehaviour {
 					Vector3 cell = new Vector3(float.Parse(x[n]), float.Parse(y[n]), float.Parse(z[n]));
 					if (type != 9999)
 					{
-						GameObject block = (GameObject)UnityEngine.Object.Instantiate(GameObject.Find(template(type)));
-						int num = af.gcnt + 1;
-						af.gcnt = num;
-						block.name = RuntimeServices.op_Addition("clone", num);
+						GameObject block = UnityEngine.Object.Instantiate(GameObject.Find(template(type)));
+						self.gcnt++;
+						block.name = "clone" + self.gcnt;
 						block.tag = type == 76 || type == 760 || type == 137 || type == 761 ? "dor" : "clone";
 						block.transform.position = cell;
 					}
 					playerInventory.Add(cell);
 					types.Add(type);
 				}
-				af.gcnt = 0;
-				af.schet = playerInventory.Count + 1;
-				af.CC.transform.position = new Vector3(0f, 50f, 0f);
-				af.cnvs.SetActive(true);
-				af.loadttl.SetActive(false);
-				af.pintro = 0;
+				self.gcnt = 0;
+				self.schet = playerInventory.Count + 1;
+				self.CC.transform.position = new Vector3(0f, 50f, 0f);
+				self.cnvs.SetActive(true);
+				self.loadttl.SetActive(false);
+				self.pintro = 0;
 			}
 
 			// The block template of a type, as cuOne records them.

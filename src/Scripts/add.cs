@@ -5,7 +5,7 @@ using UnityEngine.UI;
 
 
 [Serializable]
-public partial class @add : MonoBehaviour
+public partial class add : MonoBehaviour
 {
     public GameObject ttlo;
     public GameObject cnvs;
@@ -91,7 +91,7 @@ public partial class @add : MonoBehaviour
     public static List<int> types = new List<int>();
     [NonSerialized]
     public static Vector3 posa = new Vector3(0, 0, 0);
-    public @add()
+    public add()
     {
         this.prewcub = "Cube";
         this.Oncer = "1";
@@ -401,7 +401,7 @@ public partial class @add : MonoBehaviour
     }
     public virtual System.Collections.IEnumerator prefload()
     {
-        return new @add.d(this).GetEnumerator();
+        return new PrefloadGenerator(this).GetEnumerator();
     }
     public virtual void Startap()
     {

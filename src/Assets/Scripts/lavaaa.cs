@@ -32,7 +32,7 @@ public class lavaaa : UnityEngine.MonoBehaviour
 }
 public virtual void  kubi (){
     int            aaa;
-    aaa = ((@add)BB.GetComponent(typeof(@add))).TypeBox;
+    aaa = ((add)BB.GetComponent(typeof(add))).TypeBox;
     if (aaa == 1)
     {
         clonelo = UnityEngine.Object.Instantiate(UnityEngine.GameObject.Find("Cube"));
@@ -125,7 +125,7 @@ public virtual void  kubi (){
                                                             {
                                                                 if (aaa == 17)
                                                                 {
-                                                                    clonelo = UnityEngine.Object.Instantiate(UnityEngine.GameObject.Find(((@add)BB.GetComponent(typeof(@add))).prewcub));
+                                                                    clonelo = UnityEngine.Object.Instantiate(UnityEngine.GameObject.Find(((add)BB.GetComponent(typeof(add))).prewcub));
                                                                 }
                                                                 else
                                                                 {
@@ -295,10 +295,10 @@ public virtual void  kubi (){
         }
     }
     clonelo.transform.position = pasa;
-    @add.playerInventory.Add(pasa);
-    @add.types.Add(((@add)BB.GetComponent(typeof(@add))).TypeBox);
-    ((@add)BB.GetComponent(typeof(@add))).schet = ((@add)BB.GetComponent(typeof(@add))).schet + 1;
-    clonelo.name = Boo.Lang.Runtime.RuntimeServices.op_Addition("clone", ((@add)BB.GetComponent(typeof(@add))).schet);
+    add.playerInventory.Add(pasa);
+    add.types.Add(((add)BB.GetComponent(typeof(add))).TypeBox);
+    ((add)BB.GetComponent(typeof(add))).schet = ((add)BB.GetComponent(typeof(add))).schet + 1;
+    clonelo.name = Boo.Lang.Runtime.RuntimeServices.op_Addition("clone", ((add)BB.GetComponent(typeof(add))).schet);
     clonelo.tag = "clone";
 }
 public virtual void  Update (){
@@ -409,7 +409,7 @@ public virtual void  kabo (){
     nasas.Clear();
     mizda = 0;
     lavi = 0;
-    e = @add.playerInventory.IndexOf(new UnityEngine.Vector3(pasa.x + 1, pasa.y, pasa.z));
+    e = add.playerInventory.IndexOf(new UnityEngine.Vector3(pasa.x + 1, pasa.y, pasa.z));
     if (e < 0)
     {
         hren.Add(1);
@@ -417,7 +417,7 @@ public virtual void  kabo (){
         zivas.Add(pasa.x);
         nasas.Add(new UnityEngine.Vector3(pasa.x + 1, pasa.y, pasa.z));
     }
-    f = @add.playerInventory.IndexOf(new UnityEngine.Vector3(pasa.x, pasa.y, pasa.z - 1));
+    f = add.playerInventory.IndexOf(new UnityEngine.Vector3(pasa.x, pasa.y, pasa.z - 1));
     if (f < 0)
     {
         hren.Add(2);
@@ -425,7 +425,7 @@ public virtual void  kabo (){
         zivas.Add(pasa.z);
         nasas.Add(new UnityEngine.Vector3(pasa.x, pasa.y, pasa.z - 1));
     }
-    g = @add.playerInventory.IndexOf(new UnityEngine.Vector3(pasa.x - 1, pasa.y, pasa.z));
+    g = add.playerInventory.IndexOf(new UnityEngine.Vector3(pasa.x - 1, pasa.y, pasa.z));
     if (g < 0)
     {
         hren.Add(3);
@@ -433,7 +433,7 @@ public virtual void  kabo (){
         zivas.Add(pasa.x);
         nasas.Add(new UnityEngine.Vector3(pasa.x - 1, pasa.y, pasa.z));
     }
-    h = @add.playerInventory.IndexOf(new UnityEngine.Vector3(pasa.x, pasa.y, pasa.z + 1));
+    h = add.playerInventory.IndexOf(new UnityEngine.Vector3(pasa.x, pasa.y, pasa.z + 1));
     if (h < 0)
     {
         hren.Add(4);

@@ -55,23 +55,23 @@ public virtual void  Update (){
             {
                 kuda = 1;
             }
-            a = @add.playerInventory.IndexOf(new UnityEngine.Vector3(pasa.x + 1, pasa.y, pasa.z));
-            if (0 < a && @add.types[a] == 3)
+            a = add.playerInventory.IndexOf(new UnityEngine.Vector3(pasa.x + 1, pasa.y, pasa.z));
+            if (0 < a && add.types[a] == 3)
             {
                 ggo = 1;
             }
-            b = @add.playerInventory.IndexOf(new UnityEngine.Vector3(pasa.x, pasa.y, pasa.z - 1));
-            if (0 < b && @add.types[b] == 3)
+            b = add.playerInventory.IndexOf(new UnityEngine.Vector3(pasa.x, pasa.y, pasa.z - 1));
+            if (0 < b && add.types[b] == 3)
             {
                 ggo = 1;
             }
-            c = @add.playerInventory.IndexOf(new UnityEngine.Vector3(pasa.x - 1, pasa.y, pasa.z));
-            if (0 < c && @add.types[c] == 3)
+            c = add.playerInventory.IndexOf(new UnityEngine.Vector3(pasa.x - 1, pasa.y, pasa.z));
+            if (0 < c && add.types[c] == 3)
             {
                 ggo = 1;
             }
-            d = @add.playerInventory.IndexOf(new UnityEngine.Vector3(pasa.x, pasa.y, pasa.z + 1));
-            if (0 < d && @add.types[d] == 3)
+            d = add.playerInventory.IndexOf(new UnityEngine.Vector3(pasa.x, pasa.y, pasa.z + 1));
+            if (0 < d && add.types[d] == 3)
             {
                 ggo = 1;
             }

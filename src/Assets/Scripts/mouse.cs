@@ -93,7 +93,7 @@ public class mouse : MonoBehaviour
 	{
 		if (!EventSystem.current.IsPointerOverGameObject())
 		{
-			((@add)BB.GetComponent(typeof(@add))).seeamu = new Vector3(gameObject.transform.position.x, gameObject.transform.position.y, gameObject.transform.position.z);
+			((add)BB.GetComponent(typeof(add))).seeamu = new Vector3(gameObject.transform.position.x, gameObject.transform.position.y, gameObject.transform.position.z);
 			clicka = 1;
 			kno = GameObject.FindGameObjectWithTag("scroll");
 			if (kno == null && cheo.transform.position == new Vector3(-1000, -1000, -1000))
@@ -114,20 +114,20 @@ public class mouse : MonoBehaviour
 	public virtual void OnMouseUp()
 	{
 		pzaa++;
-		if (EventSystem.current.currentSelectedGameObject == null && !EventSystem.current.IsPointerOverGameObject() && clicka == 1 && ((@add)BB.GetComponent(typeof(@add))).seeamu == new Vector3(gameObject.transform.position.x, gameObject.transform.position.y, gameObject.transform.position.z))
+		if (EventSystem.current.currentSelectedGameObject == null && !EventSystem.current.IsPointerOverGameObject() && clicka == 1 && ((add)BB.GetComponent(typeof(add))).seeamu == new Vector3(gameObject.transform.position.x, gameObject.transform.position.y, gameObject.transform.position.z))
 		{
 			if (onme == 1)
 			{
-				((@add)BB.GetComponent(typeof(@add))).sdvx = (int)gameObject.transform.position.x;
-				((@add)BB.GetComponent(typeof(@add))).sdvz = (int)gameObject.transform.position.z;
+				((add)BB.GetComponent(typeof(add))).sdvx = (int)gameObject.transform.position.x;
+				((add)BB.GetComponent(typeof(add))).sdvz = (int)gameObject.transform.position.z;
 				clicka = 0;
 				transform.localScale = trana;
-				((@add)BB.GetComponent(typeof(@add))).seeamuobj = gameObject;
+				((add)BB.GetComponent(typeof(add))).seeamuobj = gameObject;
 				if (!(Vector3.Distance(transform.position, _player.transform.position) < 1) && cheo.transform.position != new Vector3(-100, -100, -100))
 				{
 					trr++;
-					((@add)BB.GetComponent(typeof(@add))).amu = transform.position;
-					if (tag != "dor" && ((@add)BB.GetComponent(typeof(@add))).slo == 4)
+					((add)BB.GetComponent(typeof(add))).amu = transform.position;
+					if (tag != "dor" && ((add)BB.GetComponent(typeof(add))).slo == 4)
 					{
 						Ao.transform.position = gameObject.transform.position;
 						One.transform.position = BB.transform.position;
@@ -237,12 +237,12 @@ public class mouse : MonoBehaviour
 		}
 		if (clickd == 1 && Input.GetMouseButtonUp(1))
 		{
-			((@add)BB.GetComponent(typeof(@add))).Explode.transform.position = gameObject.transform.position;
+			((add)BB.GetComponent(typeof(add))).Explode.transform.position = gameObject.transform.position;
 			float num = gameObject.transform.position.y - 1;
 			Vector3 vector = default(Vector3);
-			Vector3 vector2 = ((@add)BB.GetComponent(typeof(@add))).Explode.transform.position;
+			Vector3 vector2 = ((add)BB.GetComponent(typeof(add))).Explode.transform.position;
 			float num2 = (vector2.y = num);
-			vector = (((@add)BB.GetComponent(typeof(@add))).Explode.transform.position = vector2);
+			vector = (((add)BB.GetComponent(typeof(add))).Explode.transform.position = vector2);
 			ss = 1;
 			if (add.playerInventory.IndexOf(new Vector3(gameObject.transform.position.x, gameObject.transform.position.y, gameObject.transform.position.z)) > 0)
 			{
@@ -279,6 +279,6 @@ public class mouse : MonoBehaviour
 
 	public virtual void Main()
 	{
-		((@add)BB.GetComponent(typeof(@add))).noo = 0;
+		((add)BB.GetComponent(typeof(add))).noo = 0;
 	}
 }

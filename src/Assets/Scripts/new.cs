@@ -96,8 +96,8 @@ public class @new : MonoBehaviour
 			GUIEnabled = false;
 			kno.SetActive(false);
 			losik.SetActive(false);
-			((@add)BB.GetComponent(typeof(@add))).GUIEnabled = true;
-			((@add)BB.GetComponent(typeof(@add))).selGridInt = -1;
+			((add)BB.GetComponent(typeof(add))).GUIEnabled = true;
+			((add)BB.GetComponent(typeof(add))).selGridInt = -1;
 			gigi = GameObject.FindGameObjectsWithTag("clone");
 			int num = 0;
 			int length = gigi.Length;
@@ -144,12 +144,12 @@ public class @new : MonoBehaviour
 
 	public virtual void OnMouseOver()
 	{
-		((@add)BB.GetComponent(typeof(@add))).noo = 1;
+		((add)BB.GetComponent(typeof(add))).noo = 1;
 	}
 
 	public virtual void OnMouseExit()
 	{
-		((@add)BB.GetComponent(typeof(@add))).noo = 0;
+		((add)BB.GetComponent(typeof(add))).noo = 0;
 	}
 
 	public virtual void Main()
