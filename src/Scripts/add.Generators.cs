@@ -9,7 +9,6 @@ using System.Collections.Generic;
 public partial class add : MonoBehaviour {
 	public virtual void Startra()
 	{
-		float single;
 		a = -25;
 		i = -25;
 		z = 0;
@@ -27,26 +26,19 @@ public partial class add : MonoBehaviour {
 				z++;
 			}
 			GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(GameObject.Find("Cube3"));
-			int num = gcnt + 1;
-			gcnt = num;
-			gameObject.name = RuntimeServices.op_Addition("clone", num);
+			gcnt++;
+			gameObject.name = "clone" + gcnt;
 			gameObject.tag = "clone";
-			int num1 = i;
 			Vector3 vector3 = gameObject.transform.position;
-			float single1 = (float)num1;
-			vector3.z = single1;
+			vector3.z = i;
 			gameObject.transform.position = vector3;
-			int num2 = a;
 			Vector3 vector31 = gameObject.transform.position;
-			single1 = (float)num2;
-			vector31.x = single1;
+			vector31.x = a;
 			gameObject.transform.position = vector31;
-			int num3 = z;
 			Vector3 vector32 = gameObject.transform.position;
-			single1 = (float)num3;
-			vector32.y = single1;
+			vector32.y = z;
 			gameObject.transform.position = vector32;
-			playerInventory.Add(new Vector3((float)a, (float)z, (float)i));
+			playerInventory.Add(new Vector3(a, z, i));
 			types.Add(6);
 			mu--;
 			k++;
@@ -54,40 +46,27 @@ public partial class add : MonoBehaviour {
 		}
 		gcnt = 0;
 		schet = playerInventory.Count + 1;
-		int num4 = 50;
 		Vector3 vector33 = CC.transform.position;
-		single = (float)num4;
-		vector33.y = single;
+		vector33.y = 50;
 		CC.transform.position = vector33;
-		int num5 = 0;
 		Vector3 vector34 = CC.transform.position;
-		single = (float)num5;
-		vector34.z = single;
+		vector34.z = 0;
 		CC.transform.position = vector34;
-		int num6 = 0;
 		Vector3 vector35 = CC.transform.position;
-		single = (float)num6;
-		vector35.x = single;
+		vector35.x = 0;
 		CC.transform.position = vector35;
 		GameObject gameObject1 = (GameObject)UnityEngine.Object.Instantiate(GameObject.Find("Cube3"));
-		int num7 = gcnt + 1;
-		gcnt = num7;
-		gameObject1.name = RuntimeServices.op_Addition("clone", num7);
+		gcnt++;
+		gameObject1.name = "clone" + gcnt;
 		gameObject1.tag = "clone";
-		int num8 = 0;
 		Vector3 vector36 = gameObject1.transform.position;
-		single = (float)num8;
-		vector36.z = single;
+		vector36.z = 0;
 		gameObject1.transform.position = vector36;
-		int num9 = 0;
 		Vector3 vector37 = gameObject1.transform.position;
-		single = (float)num9;
-		vector37.x = single;
+		vector37.x = 0;
 		gameObject1.transform.position = vector37;
-		int num10 = 1;
 		Vector3 vector38 = gameObject1.transform.position;
-		single = (float)num10;
-		vector38.y = single;
+		vector38.y = 1;
 		gameObject1.transform.position = vector38;
 		playerInventory.Add(new Vector3(0f, 1f, 0f));
 		types.Add(6);
@@ -95,7 +74,6 @@ public partial class add : MonoBehaviour {
 
 	public virtual void Startrap()
 	{
-		float single;
 		a = 0;
 		i = 0;
 		z = 0;
@@ -114,60 +92,45 @@ public partial class add : MonoBehaviour {
 			}
 			i++;
 			GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(GameObject.Find("Cube2"));
-			int num = gcnt + 1;
-			gcnt = num;
-			gameObject.name = RuntimeServices.op_Addition("clone", num);
+			gcnt++;
+			gameObject.name = "clone" + gcnt;
 			gameObject.tag = "clone";
-			int num1 = i;
 			Vector3 vector3 = gameObject.transform.position;
-			float single1 = (float)num1;
-			vector3.z = single1;
+			vector3.z = i;
 			gameObject.transform.position = vector3;
-			int num2 = a;
 			Vector3 vector31 = gameObject.transform.position;
-			single1 = (float)num2;
-			vector31.x = single1;
+			vector31.x = a;
 			gameObject.transform.position = vector31;
-			int num3 = z;
 			Vector3 vector32 = gameObject.transform.position;
-			single1 = (float)num3;
-			vector32.y = single1;
+			vector32.y = z;
 			gameObject.transform.position = vector32;
-			playerInventory.Add(new Vector3((float)a, (float)z, (float)i));
+			playerInventory.Add(new Vector3(a, z, i));
 			types.Add(3);
 			mu--;
 			k++;
 		}
 		gcnt = 0;
 		schet = playerInventory.Count + 1;
-		int num4 = 50;
 		Vector3 vector33 = CC.transform.position;
-		single = (float)num4;
-		vector33.y = single;
+		vector33.y = 50;
 		CC.transform.position = vector33;
-		int num5 = 0;
 		Vector3 vector34 = CC.transform.position;
-		single = (float)num5;
-		vector34.z = single;
+		vector34.z = 0;
 		CC.transform.position = vector34;
-		int num6 = 0;
 		Vector3 vector35 = CC.transform.position;
-		single = (float)num6;
-		vector35.x = single;
+		vector35.x = 0;
 		CC.transform.position = vector35;
 		GUIEnabled = false;
 	}
 
 	public virtual void Update()
 	{
-		if ((!GUIEnabled ? false : kno.activeInHierarchy == true))
+		if (GUIEnabled && kno.activeInHierarchy == true)
 		{
 			GUIEnabled = false;
 		}
-		float y = Explode.transform.position.y + 0.1f;
 		Vector3 vector3 = Explode.transform.position;
-		float single = y;
-		vector3.y = single;
+		vector3.y += 0.1f;
 		Explode.transform.position = vector3;
 	}
 
@@ -177,33 +140,25 @@ public partial class add : MonoBehaviour {
 
 	public virtual void derevo()
 	{
-		float single;
 		sica = UnityEngine.Random.Range(0, 5);
 		mus = 5 + sica;
 		while (mus > 0)
 		{
-			ik = playerInventory.IndexOf(new Vector3((float)xd, (float)(mus + zd), (float)yd));
+			ik = playerInventory.IndexOf(new Vector3(xd, mus + zd, yd));
 			if (ik < 0)
 			{
 				GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(GameObject.Find("Cube5"));
-				int num = gcnt + 1;
-				gcnt = num;
-				gameObject.name = RuntimeServices.op_Addition("clone", num);
+				gcnt++;
+				gameObject.name = "clone" + gcnt;
 				gameObject.tag = "clone";
-				int num1 = yd;
 				Vector3 vector3 = gameObject.transform.position;
-				float single1 = (float)num1;
-				vector3.z = single1;
+				vector3.z = yd;
 				gameObject.transform.position = vector3;
-				int num2 = xd;
 				Vector3 vector31 = gameObject.transform.position;
-				single1 = (float)num2;
-				vector31.x = single1;
+				vector31.x = xd;
 				gameObject.transform.position = vector31;
-				int num3 = mus + zd;
 				Vector3 vector32 = gameObject.transform.position;
-				single1 = (float)num3;
-				vector32.y = single1;
+				vector32.y = mus + zd;
 				gameObject.transform.position = vector32;
 				playerInventory.Add(new Vector3(gameObject.transform.position.x, gameObject.transform.position.y, gameObject.transform.position.z));
 				types.Add(8);
@@ -222,106 +177,78 @@ public partial class add : MonoBehaviour {
 				io = 0;
 				zo--;
 			}
-			ik = playerInventory.IndexOf(new Vector3((float)(xd - io), (float)zo, (float)(yd + io)));
+			ik = playerInventory.IndexOf(new Vector3(xd - io, zo, yd + io));
 			if (ik < 0)
 			{
 				GameObject gameObject1 = (GameObject)UnityEngine.Object.Instantiate(GameObject.Find("kva"));
-				int num4 = gcnt + 1;
-				gcnt = num4;
-				gameObject1.name = RuntimeServices.op_Addition("clone", num4);
+				gcnt++;
+				gameObject1.name = "clone" + gcnt;
 				gameObject1.tag = "clone";
-				int num5 = yd + io;
 				Vector3 vector36 = gameObject1.transform.position;
-				single = (float)num5;
-				vector36.z = single;
+				vector36.z = yd + io;
 				gameObject1.transform.position = vector36;
-				int num6 = xd - io;
 				Vector3 vector37 = gameObject1.transform.position;
-				single = (float)num6;
-				vector37.x = single;
+				vector37.x = xd - io;
 				gameObject1.transform.position = vector37;
-				int num7 = zo;
 				Vector3 vector38 = gameObject1.transform.position;
-				single = (float)num7;
-				vector38.y = single;
+				vector38.y = zo;
 				gameObject1.transform.position = vector38;
 				playerInventory.Add(new Vector3(gameObject1.transform.position.x, gameObject1.transform.position.y, gameObject1.transform.position.z));
 				types.Add(5);
 			}
-			ik = playerInventory.IndexOf(new Vector3((float)(xd + io), (float)zo, (float)(yd + io)));
+			ik = playerInventory.IndexOf(new Vector3(xd + io, zo, yd + io));
 			if (ik < 0)
 			{
 				GameObject gameObject2 = (GameObject)UnityEngine.Object.Instantiate(GameObject.Find("kva"));
-				int num8 = gcnt + 1;
-				gcnt = num8;
-				gameObject2.name = RuntimeServices.op_Addition("clone", num8);
+				gcnt++;
+				gameObject2.name = "clone" + gcnt;
 				gameObject2.tag = "clone";
-				int num9 = yd + io;
 				Vector3 vector39 = gameObject2.transform.position;
-				single = (float)num9;
-				vector39.z = single;
+				vector39.z = yd + io;
 				gameObject2.transform.position = vector39;
-				int num10 = xd + io;
 				Vector3 vector310 = gameObject2.transform.position;
-				single = (float)num10;
-				vector310.x = single;
+				vector310.x = xd + io;
 				gameObject2.transform.position = vector310;
-				int num11 = zo;
 				Vector3 vector311 = gameObject2.transform.position;
-				single = (float)num11;
-				vector311.y = single;
+				vector311.y = zo;
 				gameObject2.transform.position = vector311;
 				playerInventory.Add(new Vector3(gameObject2.transform.position.x, gameObject2.transform.position.y, gameObject2.transform.position.z));
 				types.Add(5);
 			}
-			ik = playerInventory.IndexOf(new Vector3((float)(xd + io), (float)zo, (float)(yd - io)));
+			ik = playerInventory.IndexOf(new Vector3(xd + io, zo, yd - io));
 			if (ik < 0)
 			{
 				GameObject gameObject3 = (GameObject)UnityEngine.Object.Instantiate(GameObject.Find("kva"));
-				int num12 = gcnt + 1;
-				gcnt = num12;
-				gameObject3.name = RuntimeServices.op_Addition("clone", num12);
+				gcnt++;
+				gameObject3.name = "clone" + gcnt;
 				gameObject3.tag = "clone";
-				int num13 = yd - io;
 				Vector3 vector312 = gameObject3.transform.position;
-				single = (float)num13;
-				vector312.z = single;
+				vector312.z = yd - io;
 				gameObject3.transform.position = vector312;
-				int num14 = xd + io;
 				Vector3 vector313 = gameObject3.transform.position;
-				single = (float)num14;
-				vector313.x = single;
+				vector313.x = xd + io;
 				gameObject3.transform.position = vector313;
-				int num15 = zo;
 				Vector3 vector314 = gameObject3.transform.position;
-				single = (float)num15;
-				vector314.y = single;
+				vector314.y = zo;
 				gameObject3.transform.position = vector314;
 				playerInventory.Add(new Vector3(gameObject3.transform.position.x, gameObject3.transform.position.y, gameObject3.transform.position.z));
 				types.Add(5);
 			}
-			ik = playerInventory.IndexOf(new Vector3((float)(xd - io), (float)zo, (float)(yd - io)));
+			ik = playerInventory.IndexOf(new Vector3(xd - io, zo, yd - io));
 			if (ik < 0)
 			{
 				GameObject gameObject4 = (GameObject)UnityEngine.Object.Instantiate(GameObject.Find("kva"));
-				int num16 = gcnt + 1;
-				gcnt = num16;
-				gameObject4.name = RuntimeServices.op_Addition("clone", num16);
+				gcnt++;
+				gameObject4.name = "clone" + gcnt;
 				gameObject4.tag = "clone";
-				int num17 = yd - io;
 				Vector3 vector315 = gameObject4.transform.position;
-				single = (float)num17;
-				vector315.z = single;
+				vector315.z = yd - io;
 				gameObject4.transform.position = vector315;
-				int num18 = xd - io;
 				Vector3 vector316 = gameObject4.transform.position;
-				single = (float)num18;
-				vector316.x = single;
+				vector316.x = xd - io;
 				gameObject4.transform.position = vector316;
-				int num19 = zo;
 				Vector3 vector317 = gameObject4.transform.position;
-				single = (float)num19;
-				vector317.y = single;
+				vector317.y = zo;
 				gameObject4.transform.position = vector317;
 				playerInventory.Add(new Vector3(gameObject4.transform.position.x, gameObject4.transform.position.y, gameObject4.transform.position.z));
 				types.Add(5);
@@ -332,35 +259,27 @@ public partial class add : MonoBehaviour {
 
 	public virtual void derevol()
 	{
-		float single;
 		sica = UnityEngine.Random.Range(0, 5);
 		mus = 5 + sica;
 		xd = UnityEngine.Random.Range(-400, 200);
 		yd = UnityEngine.Random.Range(-400, 200);
 		while (mus > 0)
 		{
-			ik = playerInventory.IndexOf(new Vector3((float)xd, (float)(mus + zd), (float)yd));
+			ik = playerInventory.IndexOf(new Vector3(xd, mus + zd, yd));
 			if (ik < 0)
 			{
 				GameObject gameObject = (GameObject)UnityEngine.Object.Instantiate(GameObject.Find("Cube5"));
-				int num = gcnt + 1;
-				gcnt = num;
-				gameObject.name = RuntimeServices.op_Addition("clone", num);
+				gcnt++;
+				gameObject.name = "clone" + gcnt;
 				gameObject.tag = "clone";
-				int num1 = yd;
 				Vector3 vector3 = gameObject.transform.position;
-				float single1 = (float)num1;
-				vector3.z = single1;
+				vector3.z = yd;
 				gameObject.transform.position = vector3;
-				int num2 = xd;
 				Vector3 vector31 = gameObject.transform.position;
-				single1 = (float)num2;
-				vector31.x = single1;
+				vector31.x = xd;
 				gameObject.transform.position = vector31;
-				int num3 = mus + zd;
 				Vector3 vector32 = gameObject.transform.position;
-				single1 = (float)num3;
-				vector32.y = single1;
+				vector32.y = mus + zd;
 				gameObject.transform.position = vector32;
 				playerInventory.Add(new Vector3(gameObject.transform.position.x, gameObject.transform.position.y, gameObject.transform.position.z));
 				types.Add(8);
@@ -379,106 +298,78 @@ public partial class add : MonoBehaviour {
 				io = 0;
 				zo--;
 			}
-			ik = playerInventory.IndexOf(new Vector3((float)(xd - io), (float)zo, (float)(yd + io)));
+			ik = playerInventory.IndexOf(new Vector3(xd - io, zo, yd + io));
 			if (ik < 0)
 			{
 				GameObject gameObject1 = (GameObject)UnityEngine.Object.Instantiate(GameObject.Find("Cube3"));
-				int num4 = gcnt + 1;
-				gcnt = num4;
-				gameObject1.name = RuntimeServices.op_Addition("clone", num4);
+				gcnt++;
+				gameObject1.name = "clone" + gcnt;
 				gameObject1.tag = "clone";
-				int num5 = yd + io;
 				Vector3 vector36 = gameObject1.transform.position;
-				single = (float)num5;
-				vector36.z = single;
+				vector36.z = yd + io;
 				gameObject1.transform.position = vector36;
-				int num6 = xd - io;
 				Vector3 vector37 = gameObject1.transform.position;
-				single = (float)num6;
-				vector37.x = single;
+				vector37.x = xd - io;
 				gameObject1.transform.position = vector37;
-				int num7 = zo;
 				Vector3 vector38 = gameObject1.transform.position;
-				single = (float)num7;
-				vector38.y = single;
+				vector38.y = zo;
 				gameObject1.transform.position = vector38;
 				playerInventory.Add(new Vector3(gameObject1.transform.position.x, gameObject1.transform.position.y, gameObject1.transform.position.z));
 				types.Add(6);
 			}
-			ik = playerInventory.IndexOf(new Vector3((float)(xd + io), (float)zo, (float)(yd + io)));
+			ik = playerInventory.IndexOf(new Vector3(xd + io, zo, yd + io));
 			if (ik < 0)
 			{
 				GameObject gameObject2 = (GameObject)UnityEngine.Object.Instantiate(GameObject.Find("Cube3"));
-				int num8 = gcnt + 1;
-				gcnt = num8;
-				gameObject2.name = RuntimeServices.op_Addition("clone", num8);
+				gcnt++;
+				gameObject2.name = "clone" + gcnt;
 				gameObject2.tag = "clone";
-				int num9 = yd + io;
 				Vector3 vector39 = gameObject2.transform.position;
-				single = (float)num9;
-				vector39.z = single;
+				vector39.z = yd + io;
 				gameObject2.transform.position = vector39;
-				int num10 = xd + io;
 				Vector3 vector310 = gameObject2.transform.position;
-				single = (float)num10;
-				vector310.x = single;
+				vector310.x = xd + io;
 				gameObject2.transform.position = vector310;
-				int num11 = zo;
 				Vector3 vector311 = gameObject2.transform.position;
-				single = (float)num11;
-				vector311.y = single;
+				vector311.y = zo;
 				gameObject2.transform.position = vector311;
 				playerInventory.Add(new Vector3(gameObject2.transform.position.x, gameObject2.transform.position.y, gameObject2.transform.position.z));
 				types.Add(6);
 			}
-			ik = playerInventory.IndexOf(new Vector3((float)(xd + io), (float)zo, (float)(yd - io)));
+			ik = playerInventory.IndexOf(new Vector3(xd + io, zo, yd - io));
 			if (ik < 0)
 			{
 				GameObject gameObject3 = (GameObject)UnityEngine.Object.Instantiate(GameObject.Find("Cube3"));
-				int num12 = gcnt + 1;
-				gcnt = num12;
-				gameObject3.name = RuntimeServices.op_Addition("clone", num12);
+				gcnt++;
+				gameObject3.name = "clone" + gcnt;
 				gameObject3.tag = "clone";
-				int num13 = yd - io;
 				Vector3 vector312 = gameObject3.transform.position;
-				single = (float)num13;
-				vector312.z = single;
+				vector312.z = yd - io;
 				gameObject3.transform.position = vector312;
-				int num14 = xd + io;
 				Vector3 vector313 = gameObject3.transform.position;
-				single = (float)num14;
-				vector313.x = single;
+				vector313.x = xd + io;
 				gameObject3.transform.position = vector313;
-				int num15 = zo;
 				Vector3 vector314 = gameObject3.transform.position;
-				single = (float)num15;
-				vector314.y = single;
+				vector314.y = zo;
 				gameObject3.transform.position = vector314;
 				playerInventory.Add(new Vector3(gameObject3.transform.position.x, gameObject3.transform.position.y, gameObject3.transform.position.z));
 				types.Add(6);
 			}
-			ik = playerInventory.IndexOf(new Vector3((float)(xd - io), (float)zo, (float)(yd - io)));
+			ik = playerInventory.IndexOf(new Vector3(xd - io, zo, yd - io));
 			if (ik < 0)
 			{
 				GameObject gameObject4 = (GameObject)UnityEngine.Object.Instantiate(GameObject.Find("Cube3"));
-				int num16 = gcnt + 1;
-				gcnt = num16;
-				gameObject4.name = RuntimeServices.op_Addition("clone", num16);
+				gcnt++;
+				gameObject4.name = "clone" + gcnt;
 				gameObject4.tag = "clone";
-				int num17 = yd - io;
 				Vector3 vector315 = gameObject4.transform.position;
-				single = (float)num17;
-				vector315.z = single;
+				vector315.z = yd - io;
 				gameObject4.transform.position = vector315;
-				int num18 = xd - io;
 				Vector3 vector316 = gameObject4.transform.position;
-				single = (float)num18;
-				vector316.x = single;
+				vector316.x = xd - io;
 				gameObject4.transform.position = vector316;
-				int num19 = zo;
 				Vector3 vector317 = gameObject4.transform.position;
-				single = (float)num19;
-				vector317.y = single;
+				vector317.y = zo;
 				gameObject4.transform.position = vector317;
 				playerInventory.Add(new Vector3(gameObject4.transform.position.x, gameObject4.transform.position.y, gameObject4.transform.position.z));
 				types.Add(6);
@@ -492,10 +383,8 @@ public partial class add : MonoBehaviour {
 		GUIEnabled = false;
 		selGridInt = -1;
 		headz.enabled = false;
-		float single = -300f;
 		Vector3 vector3 = zi.transform.position;
-		float single1 = single;
-		vector3.y = single1;
+		vector3.y = -300f;
 		zi.transform.position = vector3;
 		caf = 50;
 		caf1 = 50;

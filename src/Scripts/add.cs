@@ -112,8 +112,7 @@ public partial class add : MonoBehaviour
     }
     public virtual void OnGUI()
     {
-        var shown = true;
-        if (GUIEnabled == shown)
+        if (GUIEnabled)
         {
             int width;
             int height;
@@ -128,9 +127,9 @@ public partial class add : MonoBehaviour
             gridHeight = height * 75 / 100;
             gridX = (width - gridWidth) / 2;
             gridY = (height - gridHeight) / 2;
-            if (GUI.Button(new Rect((float)(gridX + gridWidth / 2 - 50), (float)(gridY + gridHeight), (float)100, (float)50), "CLOSE"))
+            if (GUI.Button(new Rect(gridX + gridWidth / 2 - 50, gridY + gridHeight, 100, 50), "CLOSE"))
                 GUIEnabled = false;
-            selected = GUI.SelectionGrid(new Rect((float)gridX, (float)gridY, (float)gridWidth, (float)gridHeight), selGridInt, (Texture[])selImages, 3);
+            selected = GUI.SelectionGrid(new Rect(gridX, gridY, gridWidth, gridHeight), selGridInt, selImages, 3);
             this.sgmnt = 20;
             this.koeff = 300;
             this.deva = 0;
@@ -141,8 +140,7 @@ public partial class add : MonoBehaviour
                 this.GUIEnabled = false;
                 ttlo.SetActive(true);
                 this.pintro = 0;
-                var choice = selected;
-                if (choice == 0)
+                if (selected == 0)
                 {
                     print(0);
                     loadttl.SetActive(true);
@@ -157,7 +155,7 @@ public partial class add : MonoBehaviour
                 }
                 else
                 {
-                    if (choice == 1)
+                    if (selected == 1)
                     {
                         print(1);
                         loadttl.SetActive(true);
@@ -169,7 +167,7 @@ public partial class add : MonoBehaviour
                     }
                     else
                     {
-                        if (choice == 2)
+                        if (selected == 2)
                         {
                             print(1);
                             loadttl.SetActive(true);
@@ -181,7 +179,7 @@ public partial class add : MonoBehaviour
                         }
                         else
                         {
-                            if (choice == 3)
+                            if (selected == 3)
                             {
                                 print(1);
                                 loadttl.SetActive(true);
@@ -193,7 +191,7 @@ public partial class add : MonoBehaviour
                             }
                             else
                             {
-                                if (choice == 4)
+                                if (selected == 4)
                                 {
                                     print(1);
                                     loadttl.SetActive(true);
@@ -205,7 +203,7 @@ public partial class add : MonoBehaviour
                                 }
                                 else
                                 {
-                                    if (choice == 5)
+                                    if (selected == 5)
                                     {
                                         print(1);
                                         loadttl.SetActive(true);
@@ -217,7 +215,7 @@ public partial class add : MonoBehaviour
                                     }
                                     else
                                     {
-                                        if (choice == 6)
+                                        if (selected == 6)
                                         {
                                             print(1);
                                             this.GUIEnabled = false;
@@ -230,7 +228,7 @@ public partial class add : MonoBehaviour
                                         }
                                         else
                                         {
-                                            if (choice == 7)
+                                            if (selected == 7)
                                             {
                                                 print(1);
                                                 loadttl.SetActive(true);
@@ -242,7 +240,7 @@ public partial class add : MonoBehaviour
                                             }
                                             else
                                             {
-                                                if (choice == 8)
+                                                if (selected == 8)
                                                 {
                                                     if (PlayerPrefs.GetString("types").Length != 0)
                                                     {
@@ -271,9 +269,9 @@ public partial class add : MonoBehaviour
     }
     public virtual void Startrapz()
     {
-        a = ((int)(-sgmnt));
-        i = ((int)(-sgmnt));
-        z = ((int)(0));
+        a = -sgmnt;
+        i = -sgmnt;
+        z = 0;
         int step;
         GameObject spiral;
         GameObject block;
@@ -281,11 +279,11 @@ public partial class add : MonoBehaviour
         Vector3 pos;
         while (mu > 0)
         {
-            this.zh = ((int)(UnityEngine.Random.Range(0, 20)));
+            this.zh = UnityEngine.Random.Range(0, 20);
             if (zh == 10)
             {
-                this.raha = ((int)(UnityEngine.Random.Range(0, 20)));
-                zhr = ((int)(0));
+                this.raha = UnityEngine.Random.Range(0, 20);
+                zhr = 0;
                 for (step = 0; step < 100 + raha; step++)
                 {
                     if (step > (20 + raha) / 2)
@@ -297,27 +295,27 @@ public partial class add : MonoBehaviour
                     spiral.name = ("clone" + gcnt);
                     spiral.tag = ("clone");
                     pos = spiral.transform.position;
-                    pos.z = Mathf.Cos(Mathf.Sqrt((float)(step * 2))) * 10;
+                    pos.z = Mathf.Cos(Mathf.Sqrt(step * 2)) * 10;
                     spiral.transform.position = pos;
                     pos = spiral.transform.position;
-                    pos.x = Mathf.Sin(Mathf.Sqrt((float)(step * 2))) * 10;
+                    pos.x = Mathf.Sin(Mathf.Sqrt(step * 2)) * 10;
                     spiral.transform.position = pos;
                     pos = spiral.transform.position;
-                    pos.y = Mathf.Sin(Mathf.Sqrt((float)(step * 2))) * 10;
+                    pos.y = Mathf.Sin(Mathf.Sqrt(step * 2)) * 10;
                     spiral.transform.position = pos;
                 }
             }
             if (i == sgmnt + 1)
             {
-                i = ((int)(-sgmnt));
+                i = -sgmnt;
                 a++;
             }
             if (a == sgmnt + 1)
             {
-                i = ((int)(-sgmnt));
-                a = ((int)(-sgmnt));
+                i = -sgmnt;
+                a = -sgmnt;
             }
-            z = ((int)(0));
+            z = 0;
             block = ((GameObject)Instantiate(GameObject.Find("Cube3")));
             gcnt++;
             block.name = ("clone" + gcnt);
@@ -331,14 +329,14 @@ public partial class add : MonoBehaviour
             pos = block.transform.position;
             pos.y = z;
             block.transform.position = pos;
-            playerInventory.Add(new Vector3((float)a, (float)z, (float)i));
+            playerInventory.Add(new Vector3(a, z, i));
             types.Add(6);
             this.mu--;
             this.k++;
             this.i++;
         }
-        gcnt = ((int)(0));
-        schet = ((int)(playerInventory.Count + 1));
+        gcnt = 0;
+        schet = playerInventory.Count + 1;
         pos = CC.transform.position;
         pos.y = 50;
         CC.transform.position = pos;
@@ -355,25 +353,25 @@ public partial class add : MonoBehaviour
         pos = topBlock.transform.position;
         pos.y = 1;
         topBlock.transform.position = pos;
-        playerInventory.Add(new Vector3((float)0, (float)1, (float)0));
+        playerInventory.Add(new Vector3(0, 1, 0));
         types.Add(6);
     }
     public virtual void bzda()
     {
-        talo = ((int)(50));
-        i = ((int)(0));
-        a = ((int)(0));
-        z = ((int)(talo - 1));
+        talo = 50;
+        i = 0;
+        a = 0;
+        z = talo - 1;
         for (int layer = 0; layer < talo; layer++)
         {
             z--;
-            i = ((int)(0));
-            a = ((int)(0));
+            i = 0;
+            a = 0;
             for (int step = 0; step < layer * 2; step++)
             {
                 cle++;
                 if (cle > 20)
-                    cle = ((int)(0));
+                    cle = 0;
                 GameObject block;
                 Vector3 pos;
                 block = ((GameObject)Instantiate(GameObject.Find("cbe-22")));
@@ -388,10 +386,10 @@ public partial class add : MonoBehaviour
                 pos = block.transform.position;
                 pos.y = z;
                 block.transform.position = pos;
-                playerInventory.Add(new Vector3((float)a, (float)z, (float)i));
+                playerInventory.Add(new Vector3(a, z, i));
                 types.Add(22);
-                schet = ((int)(playerInventory.Count + 1));
-                a = ((int)(Mathf.Sin((float)layer)));
+                schet = playerInventory.Count + 1;
+                a = (int)Mathf.Sin(layer);
                 if (cle < 10)
                     i++;
                 if (cle > 10)
@@ -406,13 +404,12 @@ public partial class add : MonoBehaviour
     public virtual void Startap()
     {
         sap.transform.position = new Vector3(0, 0, 0);
-        a = ((int)(0));
-        i = ((int)(0));
-        z = ((int)(0));
-        var cubeType = (int)(0);
+        a = 0;
+        i = 0;
+        z = 0;
+        var cubeType = 0;
         var cubeName = "Cube1";
         GameObject block;
-        int corner;
         Vector3 pos;
         while (mu > 0)
         {
@@ -421,7 +418,7 @@ public partial class add : MonoBehaviour
                 if (i > mu / caf)
                 {
                     a++;
-                    i = ((int)(0));
+                    i = 0;
                 }
             }
             if (deva == 1)
@@ -429,37 +426,37 @@ public partial class add : MonoBehaviour
                 if (i > caf1)
                 {
                     a++;
-                    i = ((int)(0));
+                    i = 0;
                 }
             }
-            z = ((int)(Mathf.Cos(i * 0.1f) * mu / koeff));
+            z = (int)(Mathf.Cos(i * 0.1f) * mu / koeff);
             i++;
             cubeName = "Cube1";
-            cubeType = (int)(2);
+            cubeType = 2;
             if (z < 0)
             {
                 cubeName = "Cube3";
-                cubeType = (int)(6);
-                z = ((int)(0));
+                cubeType = 6;
+                z = 0;
             }
             if (z <= 2 && z >= 0)
             {
                 cubeName = "Cube3";
-                cubeType = (int)(6);
+                cubeType = 6;
             }
             if (z > 2 && z < 5)
             {
                 cubeName = "Cube";
-                cubeType = (int)(1);
+                cubeType = 1;
             }
             if (z > 5)
             {
                 cubeName = "Cube4";
-                cubeType = (int)(7);
+                cubeType = 7;
             }
             if (i < 2)
             {
-                ik = playerInventory.IndexOf(new Vector3((float)a, (float)z, (float)i));
+                ik = playerInventory.IndexOf(new Vector3(a, z, i));
                 if (ik < 0)
                 {
                     block = ((GameObject)Instantiate(GameObject.Find(cubeName)));
@@ -475,10 +472,10 @@ public partial class add : MonoBehaviour
                     pos = block.transform.position;
                     pos.y = z;
                     block.transform.position = pos;
-                    playerInventory.Add(new Vector3((float)a, (float)z, (float)i));
+                    playerInventory.Add(new Vector3(a, z, i));
                     types.Add(cubeType);
                 }
-                ik = playerInventory.IndexOf(new Vector3((float)a, (float)z, (float)(-i + 1)));
+                ik = playerInventory.IndexOf(new Vector3(a, z, -i + 1));
                 if (ik < 0)
                 {
                     block = ((GameObject)Instantiate(GameObject.Find(cubeName)));
@@ -494,10 +491,10 @@ public partial class add : MonoBehaviour
                     pos = block.transform.position;
                     pos.y = z;
                     block.transform.position = pos;
-                    playerInventory.Add(new Vector3((float)a, (float)z, (float)(-i + 1)));
+                    playerInventory.Add(new Vector3(a, z, -i + 1));
                     types.Add(cubeType);
                 }
-                ik = playerInventory.IndexOf(new Vector3((float)(-a), (float)z, (float)(i - 1)));
+                ik = playerInventory.IndexOf(new Vector3(-a, z, i - 1));
                 if (ik < 0)
                 {
                     block = ((GameObject)Instantiate(GameObject.Find(cubeName)));
@@ -513,10 +510,10 @@ public partial class add : MonoBehaviour
                     pos = block.transform.position;
                     pos.y = z;
                     block.transform.position = pos;
-                    playerInventory.Add(new Vector3((float)(-a), (float)z, (float)(i - 1)));
+                    playerInventory.Add(new Vector3(-a, z, i - 1));
                     types.Add(cubeType);
                 }
-                ik = playerInventory.IndexOf(new Vector3((float)(-a), (float)z, (float)(-i)));
+                ik = playerInventory.IndexOf(new Vector3(-a, z, -i));
                 if (ik < 0)
                 {
                     block = ((GameObject)Instantiate(GameObject.Find(cubeName)));
@@ -532,7 +529,7 @@ public partial class add : MonoBehaviour
                     pos = block.transform.position;
                     pos.y = z;
                     block.transform.position = pos;
-                    playerInventory.Add(new Vector3((float)(-a), (float)z, (float)(-i)));
+                    playerInventory.Add(new Vector3(-a, z, -i));
                     types.Add(cubeType);
                 }
             }
@@ -551,7 +548,7 @@ public partial class add : MonoBehaviour
                 pos = block.transform.position;
                 pos.y = z;
                 block.transform.position = pos;
-                playerInventory.Add(new Vector3((float)a, (float)z, (float)i));
+                playerInventory.Add(new Vector3(a, z, i));
                 types.Add(cubeType);
                 block = ((GameObject)Instantiate(GameObject.Find(cubeName)));
                 gcnt++;
@@ -566,7 +563,7 @@ public partial class add : MonoBehaviour
                 pos = block.transform.position;
                 pos.y = z;
                 block.transform.position = pos;
-                playerInventory.Add(new Vector3((float)a, (float)z, (float)(-i + 1)));
+                playerInventory.Add(new Vector3(a, z, -i + 1));
                 types.Add(cubeType);
                 block = ((GameObject)Instantiate(GameObject.Find(cubeName)));
                 gcnt++;
@@ -581,7 +578,7 @@ public partial class add : MonoBehaviour
                 pos = block.transform.position;
                 pos.y = z;
                 block.transform.position = pos;
-                playerInventory.Add(new Vector3((float)(-a), (float)z, (float)(i - 1)));
+                playerInventory.Add(new Vector3(-a, z, i - 1));
                 types.Add(cubeType);
                 block = ((GameObject)Instantiate(GameObject.Find(cubeName)));
                 gcnt++;
@@ -596,54 +593,53 @@ public partial class add : MonoBehaviour
                 pos = block.transform.position;
                 pos.y = z;
                 block.transform.position = pos;
-                playerInventory.Add(new Vector3((float)(-a), (float)z, (float)(-i)));
+                playerInventory.Add(new Vector3(-a, z, -i));
                 types.Add(cubeType);
             }
-            ber = ((int)(UnityEngine.Random.Range(0, 5)));
-            corner = ber;
-            if (corner == 1)
+            ber = UnityEngine.Random.Range(0, 5);
+            if (ber == 1)
             {
-                xd = ((int)(a));
-                yd = ((int)(i));
+                xd = a;
+                yd = i;
             }
             else
             {
-                if (corner == 2)
+                if (ber == 2)
                 {
-                    xd = ((int)(a));
-                    yd = ((int)(-i + 1));
+                    xd = a;
+                    yd = -i + 1;
                 }
                 else
                 {
-                    if (corner == 3)
+                    if (ber == 3)
                     {
-                        xd = ((int)(-a));
-                        yd = ((int)(i - 1));
+                        xd = -a;
+                        yd = i - 1;
                     }
                     else
                     {
-                        if (corner == 4)
+                        if (ber == 4)
                         {
-                            xd = ((int)(-a));
-                            yd = ((int)(-i));
+                            xd = -a;
+                            yd = -i;
                         }
                     }
                 }
             }
             if (z <= 2 && z >= 0)
             {
-                ber = ((int)(UnityEngine.Random.Range(0, 40)));
+                ber = UnityEngine.Random.Range(0, 40);
                 if (ber == 1 && onlycube == 0)
                 {
-                    zd = ((int)(z));
+                    zd = z;
                     derevo();
                 }
             }
             this.mu--;
             this.k++;
         }
-        gcnt = ((int)(0));
-        schet = ((int)(playerInventory.Count + 1));
+        gcnt = 0;
+        schet = playerInventory.Count + 1;
         pos = CC.transform.position;
         pos.y = 50;
         CC.transform.position = pos;
@@ -661,23 +657,23 @@ public partial class add : MonoBehaviour
         int height;
         int column;
         int inRow;
-        count = ((int)(10000));
-        row = ((int)(-60));
-        height = ((int)(0));
-        column = ((int)(-60));
-        inRow = ((int)(0));
+        count = 10000;
+        row = -60;
+        height = 0;
+        column = -60;
+        inRow = 0;
         for (int n = 0; n < count; n++)
         {
             if (inRow > count / 100)
             {
                 row++;
-                inRow = ((int)(0));
-                column = ((int)(-60));
+                inRow = 0;
+                column = -60;
             }
             int found;
             GameObject block;
             Vector3 pos;
-            found = playerInventory.IndexOf(new Vector3((float)row, (float)height, (float)column));
+            found = playerInventory.IndexOf(new Vector3(row, height, column));
             if (found < 0)
             {
                 block = ((GameObject)Instantiate(GameObject.Find("cbe-33")));
@@ -693,7 +689,7 @@ public partial class add : MonoBehaviour
                 pos = block.transform.position;
                 pos.y = height;
                 block.transform.position = pos;
-                playerInventory.Add(new Vector3((float)row, (float)height, (float)column));
+                playerInventory.Add(new Vector3(row, height, column));
                 types.Add(33);
             }
             inRow++;
@@ -702,9 +698,9 @@ public partial class add : MonoBehaviour
     }
     public virtual void Startr()
     {
-        a = ((int)(-sgmnt));
-        i = ((int)(-sgmnt));
-        z = ((int)(0));
+        a = -sgmnt;
+        i = -sgmnt;
+        z = 0;
         GameObject block;
         GameObject topBlock;
         Vector3 pos;
@@ -712,13 +708,13 @@ public partial class add : MonoBehaviour
         {
             if (i == sgmnt + 1)
             {
-                i = ((int)(-sgmnt));
+                i = -sgmnt;
                 a++;
             }
             if (a == sgmnt + 1)
             {
-                i = ((int)(-sgmnt));
-                a = ((int)(-sgmnt));
+                i = -sgmnt;
+                a = -sgmnt;
                 z++;
             }
             block = ((GameObject)Instantiate(GameObject.Find("Cube3")));
@@ -734,14 +730,14 @@ public partial class add : MonoBehaviour
             pos = block.transform.position;
             pos.y = z;
             block.transform.position = pos;
-            playerInventory.Add(new Vector3((float)a, (float)z, (float)i));
+            playerInventory.Add(new Vector3(a, z, i));
             types.Add(6);
             this.mu--;
             this.k++;
             this.i++;
         }
-        gcnt = ((int)(0));
-        schet = ((int)(playerInventory.Count + 1));
+        gcnt = 0;
+        schet = playerInventory.Count + 1;
         pos = CC.transform.position;
         pos.y = 50;
         CC.transform.position = pos;
@@ -764,7 +760,7 @@ public partial class add : MonoBehaviour
         pos = topBlock.transform.position;
         pos.y = 1;
         topBlock.transform.position = pos;
-        playerInventory.Add(new Vector3((float)0, (float)1, (float)0));
+        playerInventory.Add(new Vector3(0, 1, 0));
         types.Add(6);
     }
 }

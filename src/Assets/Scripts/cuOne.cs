@@ -70,7 +70,7 @@ public class cuOne : MonoBehaviour
     {
         kapa = UnityEngine.Random.Range(1, 4);
         tranzit.transform.rotation = Quaternion.Euler(-90f, UnityEngine.Random.Range(1, 240), 0f);
-        MonoBehaviour.print(RuntimeServices.op_Addition("rnd-", kapa));
+        MonoBehaviour.print("rnd-" + kapa);
     }
     public virtual void horizontemo()
     {
@@ -362,7 +362,7 @@ public class cuOne : MonoBehaviour
                 gameObject.transform.position.z));
 
         add.types.Add(((add)BB.GetComponent(typeof(add))).TypeBox);
-        clone1.name = RuntimeServices.op_Addition("clone", ((add)BB.GetComponent(typeof(add))).schet);
+        clone1.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
         clone1.tag = "clone";
         if (bz == "krovatko")
             ((add)BB.GetComponent(typeof(add))).TypeBox = 90;
@@ -406,7 +406,7 @@ public class cuOne : MonoBehaviour
                     gameObject.transform.position.y + 1f, gameObject.transform.position.z));
 
             add.types.Add(9999);
-            clone1.name = RuntimeServices.op_Addition("clone", ((add)BB.GetComponent(typeof(add))).schet);
+            clone1.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
             clone1.tag = "dor";
             ((add)BB.GetComponent(typeof(add))).TypeBox = 76;
         }
@@ -442,7 +442,7 @@ public class cuOne : MonoBehaviour
                     gameObject.transform.position.y + 1f, gameObject.transform.position.z));
 
             add.types.Add(9999);
-            clone1.name = RuntimeServices.op_Addition("clone", ((add)BB.GetComponent(typeof(add))).schet);
+            clone1.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
             clone1.tag = "dor";
             ((add)BB.GetComponent(typeof(add))).TypeBox = 137;
         }
@@ -476,7 +476,7 @@ public class cuOne : MonoBehaviour
                     gameObject.transform.position.z));
 
             add.types.Add(((add)BB.GetComponent(typeof(add))).TypeBox);
-            clone1.name = RuntimeServices.op_Addition("clone", ((add)BB.GetComponent(typeof(add))).schet);
+            clone1.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
             clone1.tag = "clone";
         }
     }
@@ -506,7 +506,7 @@ public class cuOne : MonoBehaviour
                 gameObject.transform.position.z));
 
         add.types.Add(((add)BB.GetComponent(typeof(add))).TypeBox);
-        clone1.name = RuntimeServices.op_Addition("clone", ((add)BB.GetComponent(typeof(add))).schet);
+        clone1.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
         clone1.tag = "clone";
         ((add)BB.GetComponent(typeof(add))).TypeBox = 86;
     }
@@ -551,7 +551,7 @@ public class cuOne : MonoBehaviour
                     gameObject.transform.position.z));
 
             add.types.Add(((add)BB.GetComponent(typeof(add))).TypeBox);
-            clone1.name = RuntimeServices.op_Addition("clone", ((add)BB.GetComponent(typeof(add))).schet);
+            clone1.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
             clone1.tag = "clone";
             ((add)BB.GetComponent(typeof(add))).TypeBox = 82;
         }
@@ -597,7 +597,7 @@ public class cuOne : MonoBehaviour
                     gameObject.transform.position.z));
 
             add.types.Add(((add)BB.GetComponent(typeof(add))).TypeBox);
-            clone1.name = RuntimeServices.op_Addition("clone", ((add)BB.GetComponent(typeof(add))).schet);
+            clone1.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
             clone1.tag = "clone";
             ((add)BB.GetComponent(typeof(add))).TypeBox = 142;
         }
@@ -630,7 +630,7 @@ public class cuOne : MonoBehaviour
                     gameObject.transform.position.z));
 
             add.types.Add(((add)BB.GetComponent(typeof(add))).TypeBox);
-            clone1.name = RuntimeServices.op_Addition("clone", ((add)BB.GetComponent(typeof(add))).schet);
+            clone1.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
             clone1.tag = "clone";
         }
     }
@@ -662,7 +662,7 @@ public class cuOne : MonoBehaviour
                     gameObject.transform.position.z));
 
             add.types.Add(((add)BB.GetComponent(typeof(add))).TypeBox);
-            clone1.name = RuntimeServices.op_Addition("clone", ((add)BB.GetComponent(typeof(add))).schet);
+            clone1.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
             clone1.tag = "clone";
         }
     }
@@ -694,7 +694,7 @@ public class cuOne : MonoBehaviour
                     gameObject.transform.position.z));
 
             add.types.Add(((add)BB.GetComponent(typeof(add))).TypeBox);
-            clone1.name = RuntimeServices.op_Addition("clone", ((add)BB.GetComponent(typeof(add))).schet);
+            clone1.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
             clone1.tag = "clone";
         }
     }
@@ -711,7 +711,7 @@ public class cuOne : MonoBehaviour
                 gameObject.transform.position.z));
 
         add.types.Add(((add)BB.GetComponent(typeof(add))).TypeBox);
-        clone1.name = RuntimeServices.op_Addition("clone", ((add)BB.GetComponent(typeof(add))).schet);
+        clone1.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
         clone1.tag = "clone";
         ((add)BB.GetComponent(typeof(add))).sdvx = (int)clone1.transform.position.x;
         ((add)BB.GetComponent(typeof(add))).sdvz = (int)clone1.transform.position.z;
@@ -737,7 +737,7 @@ public class cuOne : MonoBehaviour
                     gameObject.transform.position.y + aday, adaz + -gameObject.transform.position.z + adaz));
 
                 add.types.Add(((add)BB.GetComponent(typeof(add))).TypeBox);
-                clone1.name = RuntimeServices.op_Addition("clone", ((add)BB.GetComponent(typeof(add))).schet);
+                clone1.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
                 clone1.tag = "clone";
                 MonoBehaviour.print(bz);
             }
@@ -767,7 +767,7 @@ public class cuOne : MonoBehaviour
                     gameObject.transform.position.y + aday, adaz + gameObject.transform.position.z - adaz));
 
                 add.types.Add(((add)BB.GetComponent(typeof(add))).TypeBox);
-                clone1.name = RuntimeServices.op_Addition("clone", ((add)BB.GetComponent(typeof(add))).schet);
+                clone1.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
                 clone1.tag = "clone";
             }
 
@@ -794,7 +794,7 @@ public class cuOne : MonoBehaviour
                     gameObject.transform.position.y + aday, adaz + -gameObject.transform.position.z + adaz));
 
                 add.types.Add(((add)BB.GetComponent(typeof(add))).TypeBox);
-                clone1.name = RuntimeServices.op_Addition("clone", ((add)BB.GetComponent(typeof(add))).schet);
+                clone1.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
                 clone1.tag = "clone";
             }
         }
@@ -1540,7 +1540,7 @@ public class cuOne : MonoBehaviour
                 gameObject.transform.position.z));
 
         add.types.Add(((add)BB.GetComponent(typeof(add))).TypeBox);
-        clone1.name = RuntimeServices.op_Addition("clone", ((add)BB.GetComponent(typeof(add))).schet);
+        clone1.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
         clone1.tag = "clone";
         sica = UnityEngine.Random.Range(0, 5);
         mus = 2 + sica;
@@ -1561,13 +1561,13 @@ public class cuOne : MonoBehaviour
                     gorod = "cbe-75";
                 clonez1 = (GameObject)UnityEngine.Object.Instantiate(GameObject.Find(gorod));
                 ((add)BB.GetComponent(typeof(add))).schet = ((add)BB.GetComponent(typeof(add))).schet + 1;
-                clonez1.name = RuntimeServices.op_Addition("clone", ((add)BB.GetComponent(typeof(add))).schet);
+                clonez1.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
                 clonez1.tag = "clone";
                 clonez1.transform.position = clonez1.transform.position with {z = yd};
                 clonez1.transform.position = clonez1.transform.position with {x = xd};
                 clonez1.transform.position = clonez1.transform.position with {y = mus + zd};
-                add.playerInventory.Add(new Vector3((float)clonez1.transform.position.x,
-                    (float)clonez1.transform.position.y, (float)clonez1.transform.position.z));
+                add.playerInventory.Add(new Vector3(clonez1.transform.position.x,
+                    clonez1.transform.position.y, clonez1.transform.position.z));
 
                 if (bz == "Cube5")
                     add.types.Add(8);
@@ -1604,13 +1604,13 @@ public class cuOne : MonoBehaviour
                     gorod = "cbe-73";
                 clonez1 = (GameObject)UnityEngine.Object.Instantiate(GameObject.Find(gorod));
                 ((add)BB.GetComponent(typeof(add))).schet = ((add)BB.GetComponent(typeof(add))).schet + 1;
-                clonez1.name = RuntimeServices.op_Addition("clone", ((add)BB.GetComponent(typeof(add))).schet);
+                clonez1.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
                 clonez1.tag = "clone";
                 clonez1.transform.position = clonez1.transform.position with {z = yd + io};
                 clonez1.transform.position = clonez1.transform.position with {x = xd - io};
                 clonez1.transform.position = clonez1.transform.position with {y = zo};
-                add.playerInventory.Add(new Vector3((float)clonez1.transform.position.x,
-                    (float)clonez1.transform.position.y, (float)clonez1.transform.position.z));
+                add.playerInventory.Add(new Vector3(clonez1.transform.position.x,
+                    clonez1.transform.position.y, clonez1.transform.position.z));
 
                 if (bz == "Cube5")
                     add.types.Add(5);
@@ -1631,13 +1631,13 @@ public class cuOne : MonoBehaviour
                     gorod = "cbe-73";
                 clonez1 = (GameObject)UnityEngine.Object.Instantiate(GameObject.Find(gorod));
                 ((add)BB.GetComponent(typeof(add))).schet = ((add)BB.GetComponent(typeof(add))).schet + 1;
-                clonez1.name = RuntimeServices.op_Addition("clone", ((add)BB.GetComponent(typeof(add))).schet);
+                clonez1.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
                 clonez1.tag = "clone";
                 clonez1.transform.position = clonez1.transform.position with {z = yd + io};
                 clonez1.transform.position = clonez1.transform.position with {x = xd + io};
                 clonez1.transform.position = clonez1.transform.position with {y = zo};
-                add.playerInventory.Add(new Vector3((float)clonez1.transform.position.x,
-                    (float)clonez1.transform.position.y, (float)clonez1.transform.position.z));
+                add.playerInventory.Add(new Vector3(clonez1.transform.position.x,
+                    clonez1.transform.position.y, clonez1.transform.position.z));
 
                 if (bz == "Cube5")
                     add.types.Add(5);
@@ -1658,13 +1658,13 @@ public class cuOne : MonoBehaviour
                     gorod = "cbe-73";
                 clonez1 = (GameObject)UnityEngine.Object.Instantiate(GameObject.Find(gorod));
                 ((add)BB.GetComponent(typeof(add))).schet = ((add)BB.GetComponent(typeof(add))).schet + 1;
-                clonez1.name = RuntimeServices.op_Addition("clone", ((add)BB.GetComponent(typeof(add))).schet);
+                clonez1.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
                 clonez1.tag = "clone";
                 clonez1.transform.position = clonez1.transform.position with {z = yd - io};
                 clonez1.transform.position = clonez1.transform.position with {x = xd + io};
                 clonez1.transform.position = clonez1.transform.position with {y = zo};
-                add.playerInventory.Add(new Vector3((float)clonez1.transform.position.x,
-                    (float)clonez1.transform.position.y, (float)clonez1.transform.position.z));
+                add.playerInventory.Add(new Vector3(clonez1.transform.position.x,
+                    clonez1.transform.position.y, clonez1.transform.position.z));
 
                 if (bz == "Cube5")
                     add.types.Add(5);
@@ -1685,13 +1685,13 @@ public class cuOne : MonoBehaviour
                     gorod = "cbe-73";
                 clonez1 = (GameObject)UnityEngine.Object.Instantiate(GameObject.Find(gorod));
                 ((add)BB.GetComponent(typeof(add))).schet = ((add)BB.GetComponent(typeof(add))).schet + 1;
-                clonez1.name = RuntimeServices.op_Addition("clone", ((add)BB.GetComponent(typeof(add))).schet);
+                clonez1.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
                 clonez1.tag = "clone";
                 clonez1.transform.position = clonez1.transform.position with { z = yd - io };
                 clonez1.transform.position = clonez1.transform.position with { x = xd - io };
                 clonez1.transform.position = clonez1.transform.position with { y = zo };
-                add.playerInventory.Add(new Vector3((float)clonez1.transform.position.x,
-                    (float)clonez1.transform.position.y, (float)clonez1.transform.position.z));
+                add.playerInventory.Add(new Vector3(clonez1.transform.position.x,
+                    clonez1.transform.position.y, clonez1.transform.position.z));
 
                 if (bz == "Cube5")
                     add.types.Add(5);
@@ -1716,7 +1716,7 @@ public class cuOne : MonoBehaviour
                 gameObject.transform.position.z));
 
         add.types.Add(((add)BB.GetComponent(typeof(add))).TypeBox);
-        clone1.name = RuntimeServices.op_Addition("clone", ((add)BB.GetComponent(typeof(add))).schet);
+        clone1.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
         clone1.tag = "clone";
         sica = UnityEngine.Random.Range(0, 8);
         mus = 30 + sica;
@@ -1784,12 +1784,12 @@ public class cuOne : MonoBehaviour
             {
                 clone70 = (GameObject)UnityEngine.Object.Instantiate(GameObject.Find(psi));
                 ((add)BB.GetComponent(typeof(add))).schet = ((add)BB.GetComponent(typeof(add))).schet + 1;
-                clone70.name = RuntimeServices.op_Addition("clone", ((add)BB.GetComponent(typeof(add))).schet);
+                clone70.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
                 clone70.tag = "clone";
                 clone70.transform.position = clone70.transform.position with {z = yd};
                 clone70.transform.position = clone70.transform.position with {x = xd};
                 clone70.transform.position = clone70.transform.position with {y = zd};
-                add.playerInventory.Add(new Vector3((float)xd, (float)zd, (float)yd));
+                add.playerInventory.Add(new Vector3(xd, zd, yd));
                 add.types.Add(clu);
             }
 
@@ -1798,7 +1798,7 @@ public class cuOne : MonoBehaviour
             {
                 clone70 = (GameObject)UnityEngine.Object.Instantiate(GameObject.Find(psi));
                 ((add)BB.GetComponent(typeof(add))).schet = ((add)BB.GetComponent(typeof(add))).schet + 1;
-                clone70.name = RuntimeServices.op_Addition("clone", ((add)BB.GetComponent(typeof(add))).schet);
+                clone70.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
                 clone70.tag = "clone";
                 clone70.transform.position = clone70.transform.position with {z = yd};
                 clone70.transform.position =
@@ -1824,7 +1824,7 @@ public class cuOne : MonoBehaviour
                 gameObject.transform.position.z));
 
         add.types.Add(((add)BB.GetComponent(typeof(add))).TypeBox);
-        clone1.name = RuntimeServices.op_Addition("clone", ((add)BB.GetComponent(typeof(add))).schet);
+        clone1.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
         clone1.tag = "clone";
         sica = UnityEngine.Random.Range(0, 8);
         mus = 30 + sica;
@@ -1892,12 +1892,12 @@ public class cuOne : MonoBehaviour
             {
                 clone70 = (GameObject)UnityEngine.Object.Instantiate(GameObject.Find(psi));
                 ((add)BB.GetComponent(typeof(add))).schet = ((add)BB.GetComponent(typeof(add))).schet + 1;
-                clone70.name = RuntimeServices.op_Addition("clone", ((add)BB.GetComponent(typeof(add))).schet);
+                clone70.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
                 clone70.tag = "clone";
                 clone70.transform.position = clone70.transform.position with {z = yd};
                 clone70.transform.position = clone70.transform.position with {x = xd};
                 clone70.transform.position = clone70.transform.position with {y = zd};
-                add.playerInventory.Add(new Vector3((float)xd, (float)zd, (float)yd));
+                add.playerInventory.Add(new Vector3(xd, zd, yd));
                 add.types.Add(clu);
             }
 
@@ -1906,7 +1906,7 @@ public class cuOne : MonoBehaviour
             {
                 clone70 = (GameObject)UnityEngine.Object.Instantiate(GameObject.Find(psi));
                 ((add)BB.GetComponent(typeof(add))).schet = ((add)BB.GetComponent(typeof(add))).schet + 1;
-                clone70.name = RuntimeServices.op_Addition("clone", ((add)BB.GetComponent(typeof(add))).schet);
+                clone70.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
                 clone70.tag = "clone";
                 clone70.transform.position =
                     clone70.transform.position with { z = yd + stepa / 2 - toz * 2 - 1 };
@@ -1971,7 +1971,7 @@ public class cuOne : MonoBehaviour
                 {
                     clonez1 = (GameObject)UnityEngine.Object.Instantiate(GameObject.Find(psi));
                     ((add)BB.GetComponent(typeof(add))).schet = ((add)BB.GetComponent(typeof(add))).schet + 1;
-                    clonez1.name = RuntimeServices.op_Addition("clone", ((add)BB.GetComponent(typeof(add))).schet);
+                    clonez1.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
                     clonez1.tag = "clone";
                     clonez1.transform.position = clonez1.transform.position with {z = yd};
                     clonez1.transform.position = clonez1.transform.position with {x = xd - io};
@@ -1987,7 +1987,7 @@ public class cuOne : MonoBehaviour
                 {
                     clonez1 = (GameObject)UnityEngine.Object.Instantiate(GameObject.Find(psi));
                     ((add)BB.GetComponent(typeof(add))).schet = ((add)BB.GetComponent(typeof(add))).schet + 1;
-                    clonez1.name = RuntimeServices.op_Addition("clone", ((add)BB.GetComponent(typeof(add))).schet);
+                    clonez1.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
                     clonez1.tag = "clone";
                     clonez1.transform.position = clonez1.transform.position with { z = yd };
                     clonez1.transform.position = clonez1.transform.position with { x = xd + io };
@@ -2003,7 +2003,7 @@ public class cuOne : MonoBehaviour
                 {
                     clonez1 = (GameObject)UnityEngine.Object.Instantiate(GameObject.Find(psi));
                     ((add)BB.GetComponent(typeof(add))).schet = ((add)BB.GetComponent(typeof(add))).schet + 1;
-                    clonez1.name = RuntimeServices.op_Addition("clone", ((add)BB.GetComponent(typeof(add))).schet);
+                    clonez1.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
                     clonez1.tag = "clone";
                     clonez1.transform.position = clonez1.transform.position with { z = yd - io };
                     clonez1.transform.position = clonez1.transform.position with {x = xd};
@@ -2019,7 +2019,7 @@ public class cuOne : MonoBehaviour
                 {
                     clonez1 = (GameObject)UnityEngine.Object.Instantiate(GameObject.Find(psi));
                     ((add)BB.GetComponent(typeof(add))).schet = ((add)BB.GetComponent(typeof(add))).schet + 1;
-                    clonez1.name = RuntimeServices.op_Addition("clone", ((add)BB.GetComponent(typeof(add))).schet);
+                    clonez1.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
                     clonez1.tag = "clone";
                     clonez1.transform.position = clonez1.transform.position with {z = yd + io};
                     clonez1.transform.position = clonez1.transform.position with {x = xd};
@@ -2127,7 +2127,7 @@ public class cuOne : MonoBehaviour
                 {
                     huk = (GameObject)UnityEngine.Object.Instantiate(GameObject.Find(azx));
                     ((add)BB.GetComponent(typeof(add))).schet = ((add)BB.GetComponent(typeof(add))).schet + 1;
-                    huk.name = RuntimeServices.op_Addition("clone", ((add)BB.GetComponent(typeof(add))).schet);
+                    huk.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
                     huk.tag = "clone";
                     huk.transform.position = huk.transform.position with {z = kisy};
                     huk.transform.position = huk.transform.position with {x = kisx};

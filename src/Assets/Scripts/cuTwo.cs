@@ -22,7 +22,7 @@ public class cuTwo : MonoBehaviour
                 adax = 0;
                 aday = 0;
                 adaz = 0;
-                int boxType = ((add)(object)BB.GetComponent(typeof(add))).TypeBox;
+                int boxType = ((add)BB.GetComponent(typeof(add))).TypeBox;
                 if (boxType == 1)
                 {
                     GameObject spawned = null;
@@ -40,8 +40,8 @@ public class cuTwo : MonoBehaviour
                     posY.y = newY;
                     spawned.transform.position = posY;
                     add.playerInventory.Add(new Vector3(gameObject.transform.position.x + adax, gameObject.transform.position.y + aday, gameObject.transform.position.z + adaz));
-                    add.types.Add(((add)(object)BB.GetComponent(typeof(add))).TypeBox);
-                    spawned.name = RuntimeServices.op_Addition("clone", ((add)(object)BB.GetComponent(typeof(add))).schet);
+                    add.types.Add(((add)BB.GetComponent(typeof(add))).TypeBox);
+                    spawned.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
                     spawned.tag = "clone";
                 }
                 else if (boxType == 2)
@@ -61,8 +61,8 @@ public class cuTwo : MonoBehaviour
                     posY.y = newY;
                     spawned.transform.position = posY;
                     add.playerInventory.Add(new Vector3(gameObject.transform.position.x + adax, gameObject.transform.position.y + aday, gameObject.transform.position.z + adaz));
-                    add.types.Add(((add)(object)BB.GetComponent(typeof(add))).TypeBox);
-                    spawned.name = RuntimeServices.op_Addition("clone", ((add)(object)BB.GetComponent(typeof(add))).schet);
+                    add.types.Add(((add)BB.GetComponent(typeof(add))).TypeBox);
+                    spawned.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
                     spawned.tag = "clone";
                 }
                 else if (boxType == 3)
@@ -82,8 +82,8 @@ public class cuTwo : MonoBehaviour
                     posY.y = newY;
                     spawned.transform.position = posY;
                     add.playerInventory.Add(new Vector3(gameObject.transform.position.x + adax, gameObject.transform.position.y + aday, gameObject.transform.position.z + adaz));
-                    add.types.Add(((add)(object)BB.GetComponent(typeof(add))).TypeBox);
-                    spawned.name = RuntimeServices.op_Addition("clone", ((add)(object)BB.GetComponent(typeof(add))).schet);
+                    add.types.Add(((add)BB.GetComponent(typeof(add))).TypeBox);
+                    spawned.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
                     spawned.tag = "clone";
                 }
                 else if (boxType == 4)
@@ -103,8 +103,8 @@ public class cuTwo : MonoBehaviour
                     posY.y = newY;
                     spawned.transform.position = posY;
                     add.playerInventory.Add(new Vector3(gameObject.transform.position.x + adax, gameObject.transform.position.y + aday, gameObject.transform.position.z + adaz));
-                    add.types.Add(((add)(object)BB.GetComponent(typeof(add))).TypeBox);
-                    spawned.name = RuntimeServices.op_Addition("clone", ((add)(object)BB.GetComponent(typeof(add))).schet);
+                    add.types.Add(((add)BB.GetComponent(typeof(add))).TypeBox);
+                    spawned.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
                     spawned.tag = "clone";
                 }
                 else if (boxType == 5)
@@ -124,8 +124,8 @@ public class cuTwo : MonoBehaviour
                     posY.y = newY;
                     spawned.transform.position = posY;
                     add.playerInventory.Add(new Vector3(gameObject.transform.position.x + adax, gameObject.transform.position.y + aday, gameObject.transform.position.z + adaz));
-                    add.types.Add(((add)(object)BB.GetComponent(typeof(add))).TypeBox);
-                    spawned.name = RuntimeServices.op_Addition("clone", ((add)(object)BB.GetComponent(typeof(add))).schet);
+                    add.types.Add(((add)BB.GetComponent(typeof(add))).TypeBox);
+                    spawned.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
                     spawned.tag = "clone";
                 }
                 else if (boxType == 6)
@@ -145,8 +145,8 @@ public class cuTwo : MonoBehaviour
                     posY.y = newY;
                     spawned.transform.position = posY;
                     add.playerInventory.Add(new Vector3(gameObject.transform.position.x + adax, gameObject.transform.position.y + aday, gameObject.transform.position.z + adaz));
-                    add.types.Add(((add)(object)BB.GetComponent(typeof(add))).TypeBox);
-                    spawned.name = RuntimeServices.op_Addition("clone", ((add)(object)BB.GetComponent(typeof(add))).schet);
+                    add.types.Add(((add)BB.GetComponent(typeof(add))).TypeBox);
+                    spawned.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
                     spawned.tag = "clone";
                 }
                 else if (boxType == 7)
@@ -166,8 +166,8 @@ public class cuTwo : MonoBehaviour
                     posY.y = newY;
                     spawned.transform.position = posY;
                     add.playerInventory.Add(new Vector3(gameObject.transform.position.x + adax, gameObject.transform.position.y + aday, gameObject.transform.position.z + adaz));
-                    add.types.Add(((add)(object)BB.GetComponent(typeof(add))).TypeBox);
-                    spawned.name = RuntimeServices.op_Addition("clone", ((add)(object)BB.GetComponent(typeof(add))).schet);
+                    add.types.Add(((add)BB.GetComponent(typeof(add))).TypeBox);
+                    spawned.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
                     spawned.tag = "clone";
                 }
                 else if (boxType == 8)
@@ -187,8 +187,8 @@ public class cuTwo : MonoBehaviour
                     posY.y = newY;
                     spawned.transform.position = posY;
                     add.playerInventory.Add(new Vector3(gameObject.transform.position.x + adax, gameObject.transform.position.y + aday, gameObject.transform.position.z + adaz));
-                    add.types.Add(((add)(object)BB.GetComponent(typeof(add))).TypeBox);
-                    spawned.name = RuntimeServices.op_Addition("clone", ((add)(object)BB.GetComponent(typeof(add))).schet);
+                    add.types.Add(((add)BB.GetComponent(typeof(add))).TypeBox);
+                    spawned.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
                     spawned.tag = "clone";
                 }
                 else if (boxType == 9)
@@ -208,8 +208,8 @@ public class cuTwo : MonoBehaviour
                     posY.y = newY;
                     spawned.transform.position = posY;
                     add.playerInventory.Add(new Vector3(gameObject.transform.position.x + adax, gameObject.transform.position.y + aday, gameObject.transform.position.z + adaz));
-                    add.types.Add(((add)(object)BB.GetComponent(typeof(add))).TypeBox);
-                    spawned.name = RuntimeServices.op_Addition("clone", ((add)(object)BB.GetComponent(typeof(add))).schet);
+                    add.types.Add(((add)BB.GetComponent(typeof(add))).TypeBox);
+                    spawned.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
                     spawned.tag = "clone";
                 }
                 else if (boxType == 10)
@@ -229,8 +229,8 @@ public class cuTwo : MonoBehaviour
                     posY.y = newY;
                     spawned.transform.position = posY;
                     add.playerInventory.Add(new Vector3(gameObject.transform.position.x + adax, gameObject.transform.position.y + aday, gameObject.transform.position.z + adaz));
-                    add.types.Add(((add)(object)BB.GetComponent(typeof(add))).TypeBox);
-                    spawned.name = RuntimeServices.op_Addition("clone", ((add)(object)BB.GetComponent(typeof(add))).schet);
+                    add.types.Add(((add)BB.GetComponent(typeof(add))).TypeBox);
+                    spawned.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
                     spawned.tag = "clone";
                 }
                 else if (boxType == 12)
@@ -250,8 +250,8 @@ public class cuTwo : MonoBehaviour
                     posY.y = newY;
                     spawned.transform.position = posY;
                     add.playerInventory.Add(new Vector3(gameObject.transform.position.x + adax, gameObject.transform.position.y + aday, gameObject.transform.position.z + adaz));
-                    add.types.Add(((add)(object)BB.GetComponent(typeof(add))).TypeBox);
-                    spawned.name = RuntimeServices.op_Addition("clone", ((add)(object)BB.GetComponent(typeof(add))).schet);
+                    add.types.Add(((add)BB.GetComponent(typeof(add))).TypeBox);
+                    spawned.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
                     spawned.tag = "clone";
                 }
                 else if (boxType == 13)
@@ -271,8 +271,8 @@ public class cuTwo : MonoBehaviour
                     posY.y = newY;
                     spawned.transform.position = posY;
                     add.playerInventory.Add(new Vector3(gameObject.transform.position.x + adax, gameObject.transform.position.y + aday, gameObject.transform.position.z + adaz));
-                    add.types.Add(((add)(object)BB.GetComponent(typeof(add))).TypeBox);
-                    spawned.name = RuntimeServices.op_Addition("clone", ((add)(object)BB.GetComponent(typeof(add))).schet);
+                    add.types.Add(((add)BB.GetComponent(typeof(add))).TypeBox);
+                    spawned.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
                     spawned.tag = "clone";
                 }
                 else if (boxType == 14)
@@ -292,11 +292,11 @@ public class cuTwo : MonoBehaviour
                     posY.y = newY;
                     spawned.transform.position = posY;
                     add.playerInventory.Add(new Vector3(gameObject.transform.position.x + adax, gameObject.transform.position.y + aday, gameObject.transform.position.z + adaz));
-                    add.types.Add(((add)(object)BB.GetComponent(typeof(add))).TypeBox);
-                    spawned.name = RuntimeServices.op_Addition("clone", ((add)(object)BB.GetComponent(typeof(add))).schet);
+                    add.types.Add(((add)BB.GetComponent(typeof(add))).TypeBox);
+                    spawned.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
                     spawned.tag = "clone";
                 }
-                ((add)(object)BB.GetComponent(typeof(add))).schet = ((add)(object)BB.GetComponent(typeof(add))).schet + 1;
+                ((add)BB.GetComponent(typeof(add))).schet = ((add)BB.GetComponent(typeof(add))).schet + 1;
                 gameObject.transform.position = BB.transform.position;
             }
         }

@@ -22,16 +22,16 @@ public class delett : MonoBehaviour
 
     public virtual void zae()
     {
-        if (((add)(object)BB.GetComponent(typeof(add))).noo == 0)
+        if (((add)BB.GetComponent(typeof(add))).noo == 0)
         {
-            seeamuobj = ((add)(object)BB.GetComponent(typeof(add))).seeamuobj;
+            seeamuobj = ((add)BB.GetComponent(typeof(add))).seeamuobj;
             if (seeamuobj != null)
             {
-                ((add)(object)BB.GetComponent(typeof(add))).Explode.transform.position = seeamuobj.transform.position;
-                Vector3 explodePosition = ((add)(object)BB.GetComponent(typeof(add))).Explode.transform.position;
+                ((add)BB.GetComponent(typeof(add))).Explode.transform.position = seeamuobj.transform.position;
+                Vector3 explodePosition = ((add)BB.GetComponent(typeof(add))).Explode.transform.position;
                 float explodeY = seeamuobj.transform.position.y - 1;
                 explodePosition.y = explodeY;
-                ((add)(object)BB.GetComponent(typeof(add))).Explode.transform.position = explodePosition;
+                ((add)BB.GetComponent(typeof(add))).Explode.transform.position = explodePosition;
                 int index = add.playerInventory.IndexOf(new Vector3(seeamuobj.transform.position.x, seeamuobj.transform.position.y, seeamuobj.transform.position.z));
                 if (index > -1)
                 {

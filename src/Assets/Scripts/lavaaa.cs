@@ -26,8 +26,8 @@ public class lavaaa : UnityEngine.MonoBehaviour
     kuda = 0;
     mizda = 0;
     lavi = 0;
-    pasa = ((UnityEngine.Component)this).transform.position;
-    UnityEngine.MonoBehaviour.print(Boo.Lang.Runtime.RuntimeServices.op_Addition(((UnityEngine.Vector3)pasa).x, "!!!!!!!!!!"));
+    pasa = transform.position;
+    UnityEngine.MonoBehaviour.print(pasa.x + "!!!!!!!!!!");
     kabo();
 }
 public virtual void  kubi (){
@@ -298,13 +298,13 @@ public virtual void  kubi (){
     add.playerInventory.Add(pasa);
     add.types.Add(((add)BB.GetComponent(typeof(add))).TypeBox);
     ((add)BB.GetComponent(typeof(add))).schet = ((add)BB.GetComponent(typeof(add))).schet + 1;
-    clonelo.name = Boo.Lang.Runtime.RuntimeServices.op_Addition("clone", ((add)BB.GetComponent(typeof(add))).schet);
+    clonelo.name = "clone" + ((add)BB.GetComponent(typeof(add))).schet;
     clonelo.tag = "clone";
 }
 public virtual void  Update (){
     if (kuda > 0)
     {
-        if (((UnityEngine.Component)this).transform.position.y <= -10)
+        if (transform.position.y <= -10)
         {
         }
         else
@@ -317,18 +317,18 @@ public virtual void  Update (){
             }
             if (anal == 1)
             {
-                UnityEngine.Vector3                    __value03 = ((UnityEngine.Component)this).transform.position;
-                __value03.x=((((UnityEngine.Component)this).transform.position.x+0.05f));
-                ((UnityEngine.Component)this).transform.position = __value03;
-                UnityEngine.Quaternion                    __value04 = ((UnityEngine.Component)this).transform.rotation;
+                UnityEngine.Vector3                    __value03 = transform.position;
+                __value03.x=((transform.position.x+0.05f));
+                transform.position = __value03;
+                UnityEngine.Quaternion                    __value04 = transform.rotation;
                 __value04.y=(0.7f);
-                ((UnityEngine.Component)this).transform.rotation = __value04;
-                if (((UnityEngine.Component)this).transform.position.x < ziva + 1f)
+                transform.rotation = __value04;
+                if (transform.position.x < ziva + 1f)
                 {
                 }
                 else
                 {
-                    ((UnityEngine.Component)this).transform.position = nasa;
+                    transform.position = nasa;
                     kubi();
                     pasa = nasa;
                     kuda = 0;
@@ -337,19 +337,19 @@ public virtual void  Update (){
             }
             if (anal == 2)
             {
-                UnityEngine.Vector3                    __value05 = ((UnityEngine.Component)this).transform.position;
-                __value05.z=((((UnityEngine.Component)this).transform.position.z-0.05f));
-                ((UnityEngine.Component)this).transform.position = __value05;
-                UnityEngine.Quaternion                    __value06 = ((UnityEngine.Component)this).transform.rotation;
+                UnityEngine.Vector3                    __value05 = transform.position;
+                __value05.z=((transform.position.z-0.05f));
+                transform.position = __value05;
+                UnityEngine.Quaternion                    __value06 = transform.rotation;
                 __value06.y=(1.8f);
-                ((UnityEngine.Component)this).transform.rotation = __value06;
-                if (((UnityEngine.Component)this).transform.position.z > ziva - 1f)
+                transform.rotation = __value06;
+                if (transform.position.z > ziva - 1f)
                 {
                 }
                 else
                 {
                     kubi();
-                    ((UnityEngine.Component)this).transform.position = nasa;
+                    transform.position = nasa;
                     pasa = nasa;
                     kuda = 0;
                     kabo();
@@ -357,19 +357,19 @@ public virtual void  Update (){
             }
             if (anal == 3)
             {
-                UnityEngine.Vector3                    __value07 = ((UnityEngine.Component)this).transform.position;
-                __value07.x=((((UnityEngine.Component)this).transform.position.x-0.05f));
-                ((UnityEngine.Component)this).transform.position = __value07;
-                UnityEngine.Quaternion                    __value08 = ((UnityEngine.Component)this).transform.rotation;
+                UnityEngine.Vector3                    __value07 = transform.position;
+                __value07.x=((transform.position.x-0.05f));
+                transform.position = __value07;
+                UnityEngine.Quaternion                    __value08 = transform.rotation;
                 __value08.y=(-0.7f);
-                ((UnityEngine.Component)this).transform.rotation = __value08;
-                if (((UnityEngine.Component)this).transform.position.x > ziva - 1f)
+                transform.rotation = __value08;
+                if (transform.position.x > ziva - 1f)
                 {
                 }
                 else
                 {
                     kubi();
-                    ((UnityEngine.Component)this).transform.position = nasa;
+                    transform.position = nasa;
                     pasa = nasa;
                     kuda = 0;
                     kabo();
@@ -377,19 +377,19 @@ public virtual void  Update (){
             }
             if (anal == 4)
             {
-                UnityEngine.Vector3                    __value09 = ((UnityEngine.Component)this).transform.position;
-                __value09.z=((((UnityEngine.Component)this).transform.position.z+0.05f));
-                ((UnityEngine.Component)this).transform.position = __value09;
-                UnityEngine.Quaternion                    __value10 = ((UnityEngine.Component)this).transform.rotation;
+                UnityEngine.Vector3                    __value09 = transform.position;
+                __value09.z=((transform.position.z+0.05f));
+                transform.position = __value09;
+                UnityEngine.Quaternion                    __value10 = transform.rotation;
                 __value10.y=(0);
-                ((UnityEngine.Component)this).transform.rotation = __value10;
-                if (((UnityEngine.Component)this).transform.position.z < ziva + 1f)
+                transform.rotation = __value10;
+                if (transform.position.z < ziva + 1f)
                 {
                 }
                 else
                 {
                     kubi();
-                    ((UnityEngine.Component)this).transform.position = nasa;
+                    transform.position = nasa;
                     pasa = nasa;
                     kuda = 0;
                     kabo();
@@ -459,7 +459,7 @@ public virtual void  kabo (){
     else
     {
         kubi();
-        UnityEngine.Object.Destroy(((UnityEngine.Component)this).gameObject);
+        UnityEngine.Object.Destroy(gameObject);
     }
     if (koko > 0)
     {

@@ -12,15 +12,15 @@ public class liftik : UnityEngine.MonoBehaviour
     private UnityEngine.Vector3    dolli;
     public int plo;
     public virtual void  Start (){
-dolli = ((UnityEngine.Component)this).transform.position;
+dolli = transform.position;
 plo = 0;
 }
 public virtual void  OnMouseDown (){
-((UnityEngine.Component)this).transform.position = dolli;
+transform.position = dolli;
 plo = 0;
 }
 public virtual void  OnMouseUp (){
-((UnityEngine.Component)this).transform.position = dolli;
+transform.position = dolli;
 plo = 0;
 }
 public virtual void  Update (){
@@ -32,7 +32,7 @@ public virtual void  Update (){
     int            b;
     int            c;
     int            d;
-    if (((UnityEngine.Component)this).transform.position.y <= -2)
+    if (transform.position.y <= -2)
     {
     }
     else
@@ -43,7 +43,7 @@ public virtual void  Update (){
         }
         if ((moove == 0 && tm > 5) && plo > 160)
         {
-            pasa = ((UnityEngine.Component)this).transform.position;
+            pasa = transform.position;
             ggo = 0;
             raz++;
             if (raz > 2)
@@ -77,7 +77,7 @@ public virtual void  Update (){
             }
             if (ggo == 1)
             {
-                startpos = ((UnityEngine.Component)this).transform.position;
+                startpos = transform.position;
                 moove = 1;
             }
             tm = 0;
@@ -86,10 +86,10 @@ public virtual void  Update (){
         {
             if (kuda == 1)
             {
-                UnityEngine.Vector3                    __value00 = ((UnityEngine.Component)this).transform.position;
-                __value00.y=(((UnityEngine.Component)this).transform.position.y+0.01f);
-                ((UnityEngine.Component)this).transform.position = __value00;
-                if (((UnityEngine.Component)this).transform.position.y < startpos.y + 1)
+                UnityEngine.Vector3                    __value00 = transform.position;
+                __value00.y=(transform.position.y+0.01f);
+                transform.position = __value00;
+                if (transform.position.y < startpos.y + 1)
                 {
                 }
                 else
@@ -98,17 +98,17 @@ public virtual void  Update (){
                     moove = 0;
                     ggo = 0;
                     tm = 0;
-                    UnityEngine.Vector3                    __value01 = ((UnityEngine.Component)this).transform.position;
+                    UnityEngine.Vector3                    __value01 = transform.position;
                     __value01.y=(startpos.y + 1);
-                    ((UnityEngine.Component)this).transform.position = __value01;
+                    transform.position = __value01;
                 }
             }
             if (kuda == 2)
             {
-                UnityEngine.Vector3                    __value02 = ((UnityEngine.Component)this).transform.position;
-                __value02.y=(((UnityEngine.Component)this).transform.position.y-0.01f);
-                ((UnityEngine.Component)this).transform.position = __value02;
-                if (((UnityEngine.Component)this).transform.position.y > startpos.y - 1)
+                UnityEngine.Vector3                    __value02 = transform.position;
+                __value02.y=(transform.position.y-0.01f);
+                transform.position = __value02;
+                if (transform.position.y > startpos.y - 1)
                 {
                 }
                 else
@@ -117,9 +117,9 @@ public virtual void  Update (){
                     moove = 0;
                     ggo = 0;
                     tm = 0;
-                    UnityEngine.Vector3                    __value03 = ((UnityEngine.Component)this).transform.position;
+                    UnityEngine.Vector3                    __value03 = transform.position;
                     __value03.y=(startpos.y - 1);
-                    ((UnityEngine.Component)this).transform.position = __value03;
+                    transform.position = __value03;
                 }
             }
         }

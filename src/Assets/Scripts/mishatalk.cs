@@ -59,7 +59,7 @@ public class mishatalk : MonoBehaviour
 		mizda = 0;
 		lavi = 0;
 		pasa = base.transform.position;
-		MonoBehaviour.print(RuntimeServices.op_Addition(pasa.x, "!!!!!!!!!!"));
+		MonoBehaviour.print(pasa.x + "!!!!!!!!!!");
 		kabo();
 	}
 

@@ -99,7 +99,7 @@ public class mouse : MonoBehaviour
 			if (kno == null && cheo.transform.position == new Vector3(-1000, -1000, -1000))
 			{
 				pzaa++;
-				MonoBehaviour.print(RuntimeServices.op_Addition(RuntimeServices.op_Addition(timee, " "), pzaa));
+				MonoBehaviour.print(timee + " " + pzaa);
 				Fo.transform.position = BB.transform.position;
 				Upper.transform.position = new Vector3(-1000, -1000, -1000);
 				One.transform.position = new Vector3(-1000, -1000, -1000);

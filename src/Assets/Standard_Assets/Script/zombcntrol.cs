@@ -57,7 +57,7 @@ public class zombcntrol : MonoBehaviour
 		mizda = 0;
 		lavi = 0;
 		pasa = transform.position;
-		print(RuntimeServices.op_Addition(pasa.x, "!!!!!!!!!!"));
+		print(pasa.x + "!!!!!!!!!!");
 		kabo();
 	}
 
