@@ -1,9 +1,7 @@
 using System;
 using System.Collections;
 using Boo.Lang;
-using Boo.Lang.Runtime;
 using UnityEngine;
-using UnityScript.Lang;
 using System.Collections.Generic;
 
 public partial class add : MonoBehaviour {

@@ -1,5 +1,4 @@
-// Stand-in for the UnityScript runtime (Boo.Lang, Boo.Lang.Runtime, UnityScript.Lang) that the
-// scripts compiled from UnityScript call.
+// Stand-in for the UnityScript runtime (Boo.Lang): the generator types behind add's prefload.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -49,34 +48,6 @@ namespace Boo.Lang
 
         public void Dispose()
         {
-        }
-    }
-}
-
-namespace Boo.Lang.Runtime
-{
-    public static class RuntimeServices
-    {
-        // UnityScript's +: a string and a number join as text.
-        public static string op_Addition(object left, object right)
-        {
-            return string.Concat(left, right);
-        }
-
-        public static int UnboxInt32(object value)
-        {
-            return Convert.ToInt32(value);
-        }
-    }
-}
-
-namespace UnityScript.Lang
-{
-    public static class UnityRuntimeServices
-    {
-        public static IEnumerator GetEnumerator(object collection)
-        {
-            return ((IEnumerable)collection).GetEnumerator();
         }
     }
 }

@@ -442,10 +442,8 @@ public virtual void  kabo (){
         nasas.Add(new UnityEngine.Vector3(pasa.x, pasa.y, pasa.z + 1));
     }
     koko = 0;
-    System.Collections.IEnumerator            enumerator14 = UnityScript.Lang.UnityRuntimeServices.GetEnumerator(hren);
-    while (enumerator14.MoveNext())
+    foreach (int direction in hren)
     {
-        var            thisItem14 = enumerator14.Current;
         koko = koko + 1;
     }
     if (koko > 0)

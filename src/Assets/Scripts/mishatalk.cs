@@ -1,8 +1,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using Boo.Lang.Runtime;
-using UnityScript.Lang;
 using UnityEngine;
 
 [Serializable]
@@ -257,10 +255,8 @@ public class mishatalk : MonoBehaviour
 		}
 		koko = 0;
 		ims = 0;
-		IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(hren);
-		while (enumerator.MoveNext())
+		foreach (int direction in hren)
 		{
-			int value = RuntimeServices.UnboxInt32(enumerator.Current);
 			koko++;
 			if (hren[koko - 1] == anal)
 			{

@@ -1,10 +1,4 @@
-using Boo.Lang.Runtime;
-
-using Boo.Lang;
-
 using UnityEngine;
-
-using UnityScript.Lang;
 
 using System.Collections;
 
@@ -233,8 +227,7 @@ public class zombcntrol : MonoBehaviour
 			nasas.Add(new Vector3(pasa.x, pasa.y, pasa.z + 1));
 		}
 		koko = 0;
-		IEnumerator enumerator = UnityRuntimeServices.GetEnumerator(hren);
-		while (enumerator.MoveNext())
+		foreach (int direction in hren)
 		{
 			koko++;
 		}
