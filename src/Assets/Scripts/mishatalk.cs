@@ -72,28 +72,22 @@ public class mishatalk : MonoBehaviour
 			if (!(base.transform.position.y <= -1))
 			{
 				kuda++;
-				if (kuda > 0x12C)
+				if (kuda > 300)
 				{
 					kuda = 0;
 					kabo();
 				}
 				if (anal == 1)
 				{
-					Vector3 vector = default(Vector3);
-					Vector3 vector2 = base.transform.position;
-					float num = vector2.x + (0.03f);
-					vector2.x = num;
-					vector = (base.transform.position = vector2);
-					Quaternion quaternion = default(Quaternion);
-					Quaternion quaternion2 = base.transform.rotation;
-					float num2 = -(0.01f);
-					quaternion2.y = num2;
-					quaternion = (base.transform.rotation = quaternion2);
-					Quaternion quaternion3 = default(Quaternion);
-					Quaternion quaternion4 = base.transform.rotation;
-					float num3 = 0.99f;
-					quaternion4.y = num3;
-					quaternion3 = (base.transform.rotation = quaternion4);
+					Vector3 position = base.transform.position;
+					position.x += 0.03f;
+					base.transform.position = position;
+					Quaternion rotation = base.transform.rotation;
+					rotation.y = -0.01f;
+					base.transform.rotation = rotation;
+					Quaternion rotation2 = base.transform.rotation;
+					rotation2.y = 0.99f;
+					base.transform.rotation = rotation2;
 					if (!(base.transform.position.x < (ziva + 1f)))
 					{
 						base.transform.position = nasa;
@@ -105,16 +99,12 @@ public class mishatalk : MonoBehaviour
 				}
 				if (anal == 2)
 				{
-					Vector3 vector3 = default(Vector3);
-					Vector3 vector4 = base.transform.position;
-					float num4 = vector4.z - (0.03f);
-					vector4.z = num4;
-					vector3 = (base.transform.position = vector4);
-					Quaternion quaternion5 = default(Quaternion);
-					Quaternion quaternion6 = base.transform.rotation;
-					float num5 = 1.8f;
-					quaternion6.y = num5;
-					quaternion5 = (base.transform.rotation = quaternion6);
+					Vector3 position = base.transform.position;
+					position.z -= 0.03f;
+					base.transform.position = position;
+					Quaternion rotation = base.transform.rotation;
+					rotation.y = 1.8f;
+					base.transform.rotation = rotation;
 					if (!(base.transform.position.z > (ziva - 1f)))
 					{
 						kubi();
@@ -126,21 +116,15 @@ public class mishatalk : MonoBehaviour
 				}
 				if (anal == 3)
 				{
-					Vector3 vector5 = default(Vector3);
-					Vector3 vector6 = base.transform.position;
-					float num6 = vector6.x - (0.03f);
-					vector6.x = num6;
-					vector5 = (base.transform.position = vector6);
-					Quaternion quaternion7 = default(Quaternion);
-					Quaternion quaternion8 = base.transform.rotation;
-					float num7 = -(0.01f);
-					quaternion8.y = num7;
-					quaternion7 = (base.transform.rotation = quaternion8);
-					Quaternion quaternion9 = default(Quaternion);
-					Quaternion quaternion10 = base.transform.rotation;
-					float num8 = -0.99f;
-					quaternion10.y = num8;
-					quaternion9 = (base.transform.rotation = quaternion10);
+					Vector3 position = base.transform.position;
+					position.x -= 0.03f;
+					base.transform.position = position;
+					Quaternion rotation = base.transform.rotation;
+					rotation.y = -0.01f;
+					base.transform.rotation = rotation;
+					Quaternion rotation2 = base.transform.rotation;
+					rotation2.y = -0.99f;
+					base.transform.rotation = rotation2;
 					if (!(base.transform.position.x > (ziva - 1f)))
 					{
 						kubi();
@@ -152,16 +136,12 @@ public class mishatalk : MonoBehaviour
 				}
 				if (anal == 4)
 				{
-					Vector3 vector7 = default(Vector3);
-					Vector3 vector8 = base.transform.position;
-					float num9 = vector8.z + (0.03f);
-					vector8.z = num9;
-					vector7 = (base.transform.position = vector8);
-					Quaternion quaternion11 = default(Quaternion);
-					Quaternion quaternion12 = base.transform.rotation;
-					float num10 = (0);
-					quaternion12.y = num10;
-					quaternion11 = (base.transform.rotation = quaternion12);
+					Vector3 position = base.transform.position;
+					position.z += 0.03f;
+					base.transform.position = position;
+					Quaternion rotation = base.transform.rotation;
+					rotation.y = 0;
+					base.transform.rotation = rotation;
 					if (!(base.transform.position.z < (ziva + 1f)))
 					{
 						kubi();
@@ -173,16 +153,12 @@ public class mishatalk : MonoBehaviour
 				}
 				if (anal == 5)
 				{
-					Vector3 vector9 = default(Vector3);
-					Vector3 vector10 = base.transform.position;
-					float num11 = vector10.y - (0.03f);
-					vector10.y = num11;
-					vector9 = (base.transform.position = vector10);
-					Quaternion quaternion13 = default(Quaternion);
-					Quaternion quaternion14 = base.transform.rotation;
-					float num12 = -(0.01f);
-					quaternion14.y = num12;
-					quaternion13 = (base.transform.rotation = quaternion14);
+					Vector3 position = base.transform.position;
+					position.y -= 0.03f;
+					base.transform.position = position;
+					Quaternion rotation = base.transform.rotation;
+					rotation.y = -0.01f;
+					base.transform.rotation = rotation;
 					if (!(base.transform.position.y > (ziva - 1f)))
 					{
 						kubi();

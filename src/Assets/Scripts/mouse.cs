@@ -141,11 +141,9 @@ public class mouse : MonoBehaviour
 						if (num < 0)
 						{
 							Ao.transform.position = gameObject.transform.position;
-							float num2 = gameObject.transform.position.y + 1;
-							Vector3 vector = default(Vector3);
-							Vector3 vector2 = Ao.transform.position;
-							float num3 = (vector2.y = num2);
-							vector = (Ao.transform.position = vector2);
+							Vector3 position = Ao.transform.position;
+							position.y = gameObject.transform.position.y + 1;
+							Ao.transform.position = position;
 						}
 						else
 						{
@@ -155,70 +153,54 @@ public class mouse : MonoBehaviour
 						if (num4 < 0)
 						{
 							One.transform.position = gameObject.transform.position;
-							float num5 = gameObject.transform.position.x + 1;
-							Vector3 vector3 = default(Vector3);
-							Vector3 vector4 = One.transform.position;
-							float num6 = (vector4.x = num5);
-							vector3 = (One.transform.position = vector4);
+							Vector3 position = One.transform.position;
+							position.x = gameObject.transform.position.x + 1;
+							One.transform.position = position;
 							neo = 1;
 						}
 						int num7 = add.playerInventory.IndexOf(new Vector3(gameObject.transform.position.x, gameObject.transform.position.y, gameObject.transform.position.z - 1));
 						if (num7 < 0)
 						{
 							Two.transform.position = gameObject.transform.position;
-							float num8 = gameObject.transform.position.x;
-							Vector3 vector5 = default(Vector3);
-							Vector3 vector6 = Two.transform.position;
-							float num9 = (vector6.x = num8);
-							vector5 = (Two.transform.position = vector6);
-							float num10 = gameObject.transform.position.z - 1;
-							Vector3 vector7 = default(Vector3);
-							Vector3 vector8 = Two.transform.position;
-							float num11 = (vector8.z = num10);
-							vector7 = (Two.transform.position = vector8);
+							Vector3 position = Two.transform.position;
+							position.x = gameObject.transform.position.x;
+							Two.transform.position = position;
+							Vector3 position2 = Two.transform.position;
+							position2.z = gameObject.transform.position.z - 1;
+							Two.transform.position = position2;
 							neo = 1;
 						}
 						int num12 = add.playerInventory.IndexOf(new Vector3(gameObject.transform.position.x - 1, gameObject.transform.position.y, gameObject.transform.position.z));
 						if (num12 < 0)
 						{
 							Three.transform.position = gameObject.transform.position;
-							float num13 = gameObject.transform.position.x - 1;
-							Vector3 vector9 = default(Vector3);
-							Vector3 vector10 = Three.transform.position;
-							float num14 = (vector10.x = num13);
-							vector9 = (Three.transform.position = vector10);
-							float num15 = gameObject.transform.position.z;
-							Vector3 vector11 = default(Vector3);
-							Vector3 vector12 = Three.transform.position;
-							float num16 = (vector12.z = num15);
-							vector11 = (Three.transform.position = vector12);
+							Vector3 position = Three.transform.position;
+							position.x = gameObject.transform.position.x - 1;
+							Three.transform.position = position;
+							Vector3 position2 = Three.transform.position;
+							position2.z = gameObject.transform.position.z;
+							Three.transform.position = position2;
 							neo = 1;
 						}
 						int num17 = add.playerInventory.IndexOf(new Vector3(gameObject.transform.position.x, gameObject.transform.position.y, gameObject.transform.position.z + 1));
 						if (num17 < 0)
 						{
 							Four.transform.position = gameObject.transform.position;
-							float num18 = gameObject.transform.position.x;
-							Vector3 vector13 = default(Vector3);
-							Vector3 vector14 = Four.transform.position;
-							float num19 = (vector14.x = num18);
-							vector13 = (Four.transform.position = vector14);
-							float num20 = gameObject.transform.position.z + 1;
-							Vector3 vector15 = default(Vector3);
-							Vector3 vector16 = Four.transform.position;
-							float num21 = (vector16.z = num20);
-							vector15 = (Four.transform.position = vector16);
+							Vector3 position = Four.transform.position;
+							position.x = gameObject.transform.position.x;
+							Four.transform.position = position;
+							Vector3 position2 = Four.transform.position;
+							position2.z = gameObject.transform.position.z + 1;
+							Four.transform.position = position2;
 							neo = 1;
 						}
 						int num22 = add.playerInventory.IndexOf(new Vector3(gameObject.transform.position.x, gameObject.transform.position.y - 1, gameObject.transform.position.z));
 						if (num22 < 0)
 						{
 							Upper.transform.position = gameObject.transform.position;
-							float num23 = gameObject.transform.position.y - 1;
-							Vector3 vector17 = default(Vector3);
-							Vector3 vector18 = Upper.transform.position;
-							float num24 = (vector18.y = num23);
-							vector17 = (Upper.transform.position = vector18);
+							Vector3 position = Upper.transform.position;
+							position.y = gameObject.transform.position.y - 1;
+							Upper.transform.position = position;
 							neo = 1;
 						}
 					}
@@ -237,11 +219,9 @@ public class mouse : MonoBehaviour
 		if (clickd == 1 && Input.GetMouseButtonUp(1))
 		{
 			((add)BB.GetComponent(typeof(add))).Explode.transform.position = gameObject.transform.position;
-			float num = gameObject.transform.position.y - 1;
-			Vector3 vector = default(Vector3);
-			Vector3 vector2 = ((add)BB.GetComponent(typeof(add))).Explode.transform.position;
-			float num2 = (vector2.y = num);
-			vector = (((add)BB.GetComponent(typeof(add))).Explode.transform.position = vector2);
+			Vector3 position = ((add)BB.GetComponent(typeof(add))).Explode.transform.position;
+			position.y = gameObject.transform.position.y - 1;
+			((add)BB.GetComponent(typeof(add))).Explode.transform.position = position;
 			ss = 1;
 			if (add.playerInventory.IndexOf(new Vector3(gameObject.transform.position.x, gameObject.transform.position.y, gameObject.transform.position.z)) > 0)
 			{
