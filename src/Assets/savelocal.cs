@@ -42,26 +42,26 @@ public class savelocal : MonoBehaviour
 		 
 	     types=types+zpt+type;
      }
-		  	 var brick="";
-		 	 var secid="";
-		 	 var miiskey="";
+		  	 var coordX="";
+		 	 var coordY="";
+		 	 var coordZ="";
 		 	 ina=0;
-		   foreach (Vector3 type in add.playerInventory) {
+		   foreach (Vector3 cell in add.playerInventory) {
          ina++;
 	   
 		  zpt=",";
-		 brick=brick+zpt+type.x;
+		 coordX=coordX+zpt+cell.x;
 		 
 		  zpt=",";
-		 secid=secid+zpt+type.y;
+		 coordY=coordY+zpt+cell.y;
 
 		zpt=",";
-		 miiskey=miiskey+zpt+type.z;
+		 coordZ=coordZ+zpt+cell.z;
 		 }
 
-	PlayerPrefs.SetString("coordX", brick);
-	PlayerPrefs.SetString("coordY", secid);
-	PlayerPrefs.SetString("coordZ", miiskey);
+	PlayerPrefs.SetString("coordX", coordX);
+	PlayerPrefs.SetString("coordY", coordY);
+	PlayerPrefs.SetString("coordZ", coordZ);
 	PlayerPrefs.SetString("types", types);
 	 }
 }

@@ -14,7 +14,6 @@ public class hidescript : MonoBehaviour
 
     public virtual void Update()
     {
-        bool shown = true;
         opti++;
         if (opti == 1) pPosition = _player.transform.position;
         GameObject[] clones;
@@ -41,7 +40,7 @@ public class hidescript : MonoBehaviour
                 }
                 else
                 {
-                    if (clone.GetComponent<Renderer>().enabled == shown)
+                    if (clone.GetComponent<Renderer>().enabled)
                     {
                         clone.GetComponent<Renderer>().enabled = false;
                     }

@@ -102,7 +102,7 @@ public partial class load : MonoBehaviour
 
 
         if ((BB.GetComponent(typeof(add)) as add).GUIEnabled == false)
-            StartCoroutine(Blya());
+            StartCoroutine(LoadPage());
 
 
     }
@@ -128,7 +128,7 @@ public partial class load : MonoBehaviour
 
                     GUIEnabled = false;
                     saki = 1;
-                    StartCoroutine(suka());
+                    StartCoroutine(DownloadWorld());
                 }
 
             }
@@ -155,7 +155,7 @@ public partial class load : MonoBehaviour
 
                 if (piha == 0)
                 {
-                    StartCoroutine(Blya());
+                    StartCoroutine(LoadPage());
                     GUIEnabled = !GUIEnabled;
                 }
             }
@@ -172,7 +172,7 @@ public partial class load : MonoBehaviour
                 zdvig += 18;
                 if (piha == 0)
                 {
-                    StartCoroutine(Blya());
+                    StartCoroutine(LoadPage());
                     GUIEnabled = !GUIEnabled;
                 }
             }
@@ -184,13 +184,13 @@ public partial class load : MonoBehaviour
     {
     }
 
-    public virtual void heroza()
+    public virtual void ReloadPage()
     {
-        StartCoroutine(Blya());
+        StartCoroutine(LoadPage());
         GUIEnabled = !GUIEnabled;
     }
 
-    public virtual IEnumerator Blya()
+    public virtual IEnumerator LoadPage()
     {
         pihal = 0;
 
@@ -214,8 +214,7 @@ public partial class load : MonoBehaviour
             strArr = ttt.Split(","[0]);
             print(ttt);
             selStrings = strArr;
-            string[] comSub = new string[] { };
-            comSub = strArr;
+            string[] comSub = strArr;
 
             WWW www = null;
 
@@ -224,8 +223,7 @@ public partial class load : MonoBehaviour
                 piha = 1;
                 if (saki == 0)
                 {
-                    string[] comSubSub = new string[] { };
-                    comSubSub = comSub[g].Split("~"[0]);
+                    string[] comSubSub = comSub[g].Split("~"[0]);
                     www = new WWW("http://worlds-site.example/minecraft/images/" + comSubSub[1]);
                     yield return www;
                     selImages[g] = www.texture;
@@ -236,7 +234,7 @@ public partial class load : MonoBehaviour
                         www = null;
                         pihal = 0;
                         piha = 0;
-                        heroza();
+                        ReloadPage();
 
                     }
                     print(comSubSub[1]);
@@ -251,7 +249,7 @@ public partial class load : MonoBehaviour
             if (saki == 1)
             {
                 (BB.GetComponent(typeof(add)) as add).Oncer = "2";
-                StartCoroutine(suka());
+                StartCoroutine(DownloadWorld());
             }
             (BB.GetComponent(typeof(add)) as add).Oncer = "2";
 
@@ -272,7 +270,7 @@ public partial class load : MonoBehaviour
 
     }
 
-    public virtual IEnumerator suka()
+    public virtual IEnumerator DownloadWorld()
     {
         WWW loadUrl = new WWW("http://worlds-mirror.example/minecraft/" + zad);
         yield return loadUrl;

@@ -54,8 +54,7 @@ public class @new : MonoBehaviour
 
 	public virtual void Update()
 	{
-		bool flag = true;
-		if (GUIEnabled && kno.activeInHierarchy == flag)
+		if (GUIEnabled && kno.activeInHierarchy == true)
 		{
 			GUIEnabled = false;
 		}

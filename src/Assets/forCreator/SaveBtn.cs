@@ -76,21 +76,21 @@ public class SaveBtn : MonoBehaviour
 
 		{
 
-			int h1, w1;
+			int screenHeight, screenWidth;
 
-			h1 = Screen.height;
+			screenHeight = Screen.height;
 
-			w1 = Screen.width;
+			screenWidth = Screen.width;
 
-			int width1__ = 300;
+			int windowWidth = 300;
 
-			int height1__ = 180;
+			int windowHeight = 180;
 
-			int x__ = (w1 - width1__) / 2;
+			int windowX = (screenWidth - windowWidth) / 2;
 
-			int y__ = (h1 - height1__) / 2;
+			int windowY = (screenHeight - windowHeight) / 2;
 
-			windowRect0 = new Rect(x__, y__, width1__, height1__);
+			windowRect0 = new Rect(windowX, windowY, windowWidth, windowHeight);
 
 			if (zat==1)
 
@@ -134,9 +134,7 @@ public class SaveBtn : MonoBehaviour
 
 			
 
-			bool o = true;
-
-				if ((GUIEnabled == true)&& (kno.activeInHierarchy==o))
+				if ((GUIEnabled == true)&& (kno.activeInHierarchy==true))
 
 				
 
@@ -158,9 +156,7 @@ public class SaveBtn : MonoBehaviour
 
 		{
 
-			bool k = true;
-
-				if ((lld.GetComponent<load>().GUIEnabled==k))
+				if ((lld.GetComponent<load>().GUIEnabled==true))
 
 				
 
@@ -382,7 +378,7 @@ Application.OpenURL( zdr);
 
 
 
-                foreach (int human in add.types)
+                foreach (int type in add.types)
 
 
 
@@ -394,7 +390,7 @@ Application.OpenURL( zdr);
 
 
 
-                         all = all + zpt + human;
+                         all = all + zpt + type;
 
 
 
@@ -418,7 +414,7 @@ Application.OpenURL( zdr);
 
 
 
-                foreach (Vector3 human in add.playerInventory)
+                foreach (Vector3 cell in add.playerInventory)
 
 
 
@@ -434,13 +430,13 @@ Application.OpenURL( zdr);
 
 
 
-                         coordX = coordX + zpt + human.x;
+                         coordX = coordX + zpt + cell.x;
 
 						 
 
-						  coordY = coordY + zpt + human.y;
+						  coordY = coordY + zpt + cell.y;
 
-						  coordZ = coordZ + zpt + human.z;
+						  coordZ = coordZ + zpt + cell.z;
 
 
 
