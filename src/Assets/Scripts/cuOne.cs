@@ -805,11 +805,11 @@ public class cuOne : MonoBehaviour
         if (EventSystem.current.currentSelectedGameObject == null && ((add)BB.GetComponent(typeof(add))).noo == 0 &&
             onme == 1)
         {
-            int xwa;
-            xwa = add.playerInventory.IndexOf(new Vector3(gameObject.transform.position.x, gameObject.transform.position.y,
+            int index;
+            index = add.playerInventory.IndexOf(new Vector3(gameObject.transform.position.x, gameObject.transform.position.y,
                 gameObject.transform.position.z));
 
-            if (xwa < 0)
+            if (index < 0)
             {
                 adax = ((add)BB.GetComponent(typeof(add))).fsdvx;
                 aday = 0f;
@@ -1435,11 +1435,11 @@ public class cuOne : MonoBehaviour
                     Upper.transform.position = BB.transform.position;
                     ((add)BB.GetComponent(typeof(add))).seeamuobj = tranzit;
                     add.posa = tranzit.transform.position;
-                    var fgh = add.playerInventory.IndexOf(new Vector3(tranzit.transform.position.x,
+                    var aoIndex = add.playerInventory.IndexOf(new Vector3(tranzit.transform.position.x,
                         tranzit.transform.position.y + 1f,
                         tranzit.transform.position.z));
 
-                    if (fgh < 0)
+                    if (aoIndex < 0)
                     {
                         Ao.transform.position = tranzit.transform.position;
                         Ao.transform.position = Ao.transform.position with
@@ -1450,21 +1450,21 @@ public class cuOne : MonoBehaviour
                     }
                     else
                         Ao.transform.position = BB.transform.position;
-                    var fgh1 = add.playerInventory.IndexOf(new Vector3(tranzit.transform.position.x + 1f,
+                    var oneIndex = add.playerInventory.IndexOf(new Vector3(tranzit.transform.position.x + 1f,
                         tranzit.transform.position.y,
                         tranzit.transform.position.z));
 
-                    if (fgh1 < 0)
+                    if (oneIndex < 0)
                     {
                         One.transform.position = tranzit.transform.position;
                         One.transform.position = One.transform.position with {x = tranzit.transform.position.x + 1f};
                     }
 
-                    var fgh2 = add.playerInventory.IndexOf(new Vector3(tranzit.transform.position.x,
+                    var twoIndex = add.playerInventory.IndexOf(new Vector3(tranzit.transform.position.x,
                         tranzit.transform.position.y,
                         tranzit.transform.position.z - 1f));
 
-                    if (fgh2 < 0)
+                    if (twoIndex < 0)
                     {
                         Two.transform.position = tranzit.transform.position;
                         Two.transform.position = Two.transform.position with {x = tranzit.transform.position.x};
@@ -1475,11 +1475,11 @@ public class cuOne : MonoBehaviour
                         };
                     }
 
-                    var fgh3 = add.playerInventory.IndexOf(new Vector3(tranzit.transform.position.x - 1f,
+                    var threeIndex = add.playerInventory.IndexOf(new Vector3(tranzit.transform.position.x - 1f,
                         tranzit.transform.position.y,
                         tranzit.transform.position.z));
 
-                    if (fgh3 < 0)
+                    if (threeIndex < 0)
                     {
                         Three.transform.position = tranzit.transform.position;
                         Three.transform.position = Three.transform.position with
@@ -1495,11 +1495,11 @@ public class cuOne : MonoBehaviour
                         };
                     }
 
-                    var fgh4 = add.playerInventory.IndexOf(new Vector3(tranzit.transform.position.x,
+                    var fourIndex = add.playerInventory.IndexOf(new Vector3(tranzit.transform.position.x,
                         tranzit.transform.position.y,
                         tranzit.transform.position.z + 1f));
 
-                    if (fgh4 < 0)
+                    if (fourIndex < 0)
                     {
                         Four.transform.position = tranzit.transform.position;
                         Four.transform.position = Four.transform.position with {x = tranzit.transform.position.x};
@@ -1510,11 +1510,11 @@ public class cuOne : MonoBehaviour
                         };
                     }
 
-                    var fgh5 = add.playerInventory.IndexOf(new Vector3(tranzit.transform.position.x,
+                    var upperIndex = add.playerInventory.IndexOf(new Vector3(tranzit.transform.position.x,
                         tranzit.transform.position.y - 1f,
                         tranzit.transform.position.z));
 
-                    if (fgh5 < 0)
+                    if (upperIndex < 0)
                     {
                         Upper.transform.position = tranzit.transform.position;
                         Upper.transform.position = Upper.transform.position with

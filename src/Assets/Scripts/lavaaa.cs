@@ -317,12 +317,12 @@ public virtual void  Update (){
             }
             if (anal == 1)
             {
-                UnityEngine.Vector3                    __value03 = transform.position;
-                __value03.x=((transform.position.x+0.05f));
-                transform.position = __value03;
-                UnityEngine.Quaternion                    __value04 = transform.rotation;
-                __value04.y=(0.7f);
-                transform.rotation = __value04;
+                UnityEngine.Vector3 position = transform.position;
+                position.x=((transform.position.x+0.05f));
+                transform.position = position;
+                UnityEngine.Quaternion rotation = transform.rotation;
+                rotation.y=(0.7f);
+                transform.rotation = rotation;
                 if (transform.position.x < ziva + 1f)
                 {
                 }
@@ -337,12 +337,12 @@ public virtual void  Update (){
             }
             if (anal == 2)
             {
-                UnityEngine.Vector3                    __value05 = transform.position;
-                __value05.z=((transform.position.z-0.05f));
-                transform.position = __value05;
-                UnityEngine.Quaternion                    __value06 = transform.rotation;
-                __value06.y=(1.8f);
-                transform.rotation = __value06;
+                UnityEngine.Vector3 position = transform.position;
+                position.z=((transform.position.z-0.05f));
+                transform.position = position;
+                UnityEngine.Quaternion rotation = transform.rotation;
+                rotation.y=(1.8f);
+                transform.rotation = rotation;
                 if (transform.position.z > ziva - 1f)
                 {
                 }
@@ -357,12 +357,12 @@ public virtual void  Update (){
             }
             if (anal == 3)
             {
-                UnityEngine.Vector3                    __value07 = transform.position;
-                __value07.x=((transform.position.x-0.05f));
-                transform.position = __value07;
-                UnityEngine.Quaternion                    __value08 = transform.rotation;
-                __value08.y=(-0.7f);
-                transform.rotation = __value08;
+                UnityEngine.Vector3 position = transform.position;
+                position.x=((transform.position.x-0.05f));
+                transform.position = position;
+                UnityEngine.Quaternion rotation = transform.rotation;
+                rotation.y=(-0.7f);
+                transform.rotation = rotation;
                 if (transform.position.x > ziva - 1f)
                 {
                 }
@@ -377,12 +377,12 @@ public virtual void  Update (){
             }
             if (anal == 4)
             {
-                UnityEngine.Vector3                    __value09 = transform.position;
-                __value09.z=((transform.position.z+0.05f));
-                transform.position = __value09;
-                UnityEngine.Quaternion                    __value10 = transform.rotation;
-                __value10.y=(0);
-                transform.rotation = __value10;
+                UnityEngine.Vector3 position = transform.position;
+                position.z=((transform.position.z+0.05f));
+                transform.position = position;
+                UnityEngine.Quaternion rotation = transform.rotation;
+                rotation.y=(0);
+                transform.rotation = rotation;
                 if (transform.position.z < ziva + 1f)
                 {
                 }

@@ -86,9 +86,9 @@ public virtual void  Update (){
         {
             if (kuda == 1)
             {
-                UnityEngine.Vector3                    __value00 = transform.position;
-                __value00.y=(transform.position.y+0.01f);
-                transform.position = __value00;
+                UnityEngine.Vector3 position = transform.position;
+                position.y=(transform.position.y+0.01f);
+                transform.position = position;
                 if (transform.position.y < startpos.y + 1)
                 {
                 }
@@ -98,16 +98,16 @@ public virtual void  Update (){
                     moove = 0;
                     ggo = 0;
                     tm = 0;
-                    UnityEngine.Vector3                    __value01 = transform.position;
-                    __value01.y=(startpos.y + 1);
-                    transform.position = __value01;
+                    UnityEngine.Vector3 stop = transform.position;
+                    stop.y=(startpos.y + 1);
+                    transform.position = stop;
                 }
             }
             if (kuda == 2)
             {
-                UnityEngine.Vector3                    __value02 = transform.position;
-                __value02.y=(transform.position.y-0.01f);
-                transform.position = __value02;
+                UnityEngine.Vector3 position = transform.position;
+                position.y=(transform.position.y-0.01f);
+                transform.position = position;
                 if (transform.position.y > startpos.y - 1)
                 {
                 }
@@ -117,9 +117,9 @@ public virtual void  Update (){
                     moove = 0;
                     ggo = 0;
                     tm = 0;
-                    UnityEngine.Vector3                    __value03 = transform.position;
-                    __value03.y=(startpos.y - 1);
-                    transform.position = __value03;
+                    UnityEngine.Vector3 stop = transform.position;
+                    stop.y=(startpos.y - 1);
+                    transform.position = stop;
                 }
             }
         }
