@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// Selecting, placing and removing blocks (J4 to J8).
+// Selecting, placing and removing blocks.
 public class BuildTest : Play
 {
     private static Vector3 Face(string name)

@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-// The interface: type, layer and mirror buttons, new project, and the menus (J3, J9 to J11, J23).
+// The interface: type, layer and mirror buttons, new project, and the menus.
 public class ButtonsTest : Play
 {
     private static float X(string name)

@@ -1,7 +1,7 @@
 using UnityEngine;
 using Xunit;
 
-// What moves by itself: water, lava, the zombie, Misha and elevators (J15 to J19).
+// What moves by itself: water, lava, the zombie, Misha and elevators.
 public class MovingTest : Play
 {
     private static bool Beside(Vector3 cell, Vector3 from)

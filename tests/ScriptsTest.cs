@@ -3,7 +3,7 @@ using UnityEngine.UI;
 using Xunit;
 
 // The remaining scripts: hiding far blocks, texture cycle, links, level menu, collisions, the ray and
-// the world generators (J20, J21, J24 to J28).
+// the world generators.
 public class ScriptsTest : Play
 {
     private static bool Shown(float x, float y, float z)

@@ -5,7 +5,7 @@ using System.Threading.Tasks;
 using UnityEngine;
 using Xunit;
 
-// Sharing the world on the studio's world server and downloading the worlds that others shared (J13, J14).
+// Sharing the world on the studio's world server and downloading the worlds that others shared.
 public class ShareTest : Play
 {
     // The water and the lava leave blocks in the world as they move: kept still here.

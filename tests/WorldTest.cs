@@ -2,7 +2,7 @@ using System.IO;
 using UnityEngine;
 using Xunit;
 
-// The world menu, the world saved on this machine and the preset worlds (J2, J12).
+// The world menu, the world saved on this machine and the preset worlds.
 public class WorldTest : Play
 {
     // The water and the lava leave blocks in the world as they move: kept still here.
