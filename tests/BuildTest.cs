@@ -81,6 +81,14 @@ public class BuildTest : Play
         Run("click 10,0,3", "send Btypini OnMouseOver", "click cu-One");
         Assert.Equal(442, add.playerInventory.Count);
         Assert.Equal(new Vector3(11, 0, 3), Face("cu-One"));
+
+        // A door under a taken cell, on a face that placed a block before: nothing is placed, nothing moves.
+        Run("click Btypini1", "click 10,0,3", "click Ao", "click 10,1,3", "click cu-One", "click tupini-76", "click 10,0,3");
+        int schet = Game.schet;
+        Run("click cu-One");
+        Assert.Equal(-1, TypeAt(11, 0, 3));
+        Assert.Equal(new Vector3(11, 0, 3), Face("cu-One"));
+        Assert.Equal(schet, Game.schet);
     }
 
     [Fact]
@@ -116,6 +124,7 @@ public class BuildTest : Play
         int count = add.types.Count;
         Run("click tupini-502", "click -10,0,5", "click cu-three");
         Assert.Equal(502, TypeAt(-11, 0, 5));
+        Assert.Single(add.playerInventory.FindAll(cell => cell == new Vector3(-11, 0, 5)));
         Assert.True(add.types.Count > count + 5);
 
         count = add.types.Count;
@@ -164,6 +173,9 @@ public class BuildTest : Play
         Run("click tupini-90", "click 10,0,-5", "click cu-One");
         Assert.Equal(92, TypeAt(11, 0, -5));
         Assert.Equal(90, Game.TypeBox);
+        // Beside the world's first block, on x+1.
+        Run("click tupini-90", "click -10,0,-10", "click cu-three");
+        Assert.Equal(91, TypeAt(-11, 0, -10));
     }
 
     [Fact]
@@ -184,6 +196,9 @@ public class BuildTest : Play
         Assert.Equal(441, add.playerInventory.Count);
         Assert.DoesNotContain(new Vector3(4, 0, 4), add.playerInventory);
         Assert.Null(At(4, 0, 4));
+
+        Run("rclick -10,0,-10");
+        Assert.DoesNotContain(new Vector3(-10, 0, -10), add.playerInventory);
     }
 
     [Fact]

@@ -75,13 +75,13 @@ public class cuOne : MonoBehaviour
     {
         manda = bz;
         zads = 0;
-        if (add.playerInventory.IndexOf(new Vector3(gameObject.transform.position.x - 1f, gameObject.transform.position.y, gameObject.transform.position.z)) > 0)
+        if (add.playerInventory.IndexOf(new Vector3(gameObject.transform.position.x - 1f, gameObject.transform.position.y, gameObject.transform.position.z)) >= 0)
             zads = 1;
-        if (add.playerInventory.IndexOf(new Vector3(gameObject.transform.position.x + 1f, gameObject.transform.position.y, gameObject.transform.position.z)) > 0)
+        if (add.playerInventory.IndexOf(new Vector3(gameObject.transform.position.x + 1f, gameObject.transform.position.y, gameObject.transform.position.z)) >= 0)
             zads = 2;
-        if (add.playerInventory.IndexOf(new Vector3(gameObject.transform.position.x, gameObject.transform.position.y, gameObject.transform.position.z - 1f)) > 0)
+        if (add.playerInventory.IndexOf(new Vector3(gameObject.transform.position.x, gameObject.transform.position.y, gameObject.transform.position.z - 1f)) >= 0)
             zads = 3;
-        if (add.playerInventory.IndexOf(new Vector3(gameObject.transform.position.x, gameObject.transform.position.y, gameObject.transform.position.z + 1f)) > 0)
+        if (add.playerInventory.IndexOf(new Vector3(gameObject.transform.position.x, gameObject.transform.position.y, gameObject.transform.position.z + 1f)) >= 0)
             zads = 4;
         if (bz == "krovatko")
             if (zads > 0)
@@ -811,6 +811,7 @@ public class cuOne : MonoBehaviour
 
             if (index < 0)
             {
+                tranzit = null;
                 adax = ((add)BB.GetComponent(typeof(add))).fsdvx;
                 aday = 0f;
                 adaz = ((add)BB.GetComponent(typeof(add))).fsdvz;
@@ -1927,10 +1928,14 @@ public class cuOne : MonoBehaviour
         xd = (int)tranzit.transform.position.x;
         zd = (int)tranzit.transform.position.y;
         yd = (int)tranzit.transform.position.z;
-        add.playerInventory.Add(new Vector3(tranzit.transform.position.x, tranzit.transform.position.y,
-                tranzit.transform.position.z));
+        ik = add.playerInventory.IndexOf(tranzit.transform.position);
+        if (ik < 0)
+        {
+            add.playerInventory.Add(new Vector3(tranzit.transform.position.x, tranzit.transform.position.y,
+                    tranzit.transform.position.z));
 
-        add.types.Add(57);
+            add.types.Add(57);
+        }
         mus = 3 + UnityEngine.Random.Range(0, 4);
         io = 0;
         zo = zd;

@@ -223,7 +223,7 @@ public class mouse : MonoBehaviour
 			position.y = gameObject.transform.position.y - 1;
 			((add)BB.GetComponent(typeof(add))).Explode.transform.position = position;
 			ss = 1;
-			if (add.playerInventory.IndexOf(new Vector3(gameObject.transform.position.x, gameObject.transform.position.y, gameObject.transform.position.z)) > 0)
+			if (add.playerInventory.IndexOf(new Vector3(gameObject.transform.position.x, gameObject.transform.position.y, gameObject.transform.position.z)) >= 0)
 			{
 				int index = add.playerInventory.IndexOf(new Vector3(gameObject.transform.position.x, gameObject.transform.position.y, gameObject.transform.position.z));
 				add.playerInventory.RemoveAt(index);
