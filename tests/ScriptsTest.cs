@@ -76,6 +76,7 @@ public class ScriptsTest : Play
     {
         Run("send BB bzda");
         Assert.Equal(2450, add.types.FindAll(type => type == 22).Count);
+        Assert.Equal(add.playerInventory[^1], Named("clone" + add.playerInventory.Count).transform.position);
 
         Run("send BB derevol");
         Assert.InRange(add.types.FindAll(type => type == 8).Count, 5, 9);
@@ -106,6 +107,12 @@ public class ScriptsTest : Play
         Assert.Equal(add.playerInventory.Count - count, add.types.FindAll(type => type == 33).Count);
         Assert.Single(add.playerInventory.FindAll(cell => cell.Equals(new Vector3(10, 0, 10))));
         Assert.Equal(add.playerInventory.Count, add.types.Count);
+
+        // More blocks than its floor holds: the floor once, and the block on top.
+        count = add.playerInventory.Count;
+        Game.mu = 1000;
+        Run("send BB Startrapz");
+        Assert.Equal(count + 442, add.playerInventory.Count);
     }
 }
 

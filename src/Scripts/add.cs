@@ -314,6 +314,7 @@ public partial class add : MonoBehaviour
             {
                 i = -sgmnt;
                 a = -sgmnt;
+                break;
             }
             z = 0;
             block = ((GameObject)Instantiate(GameObject.Find("Cube3")));
@@ -375,7 +376,7 @@ public partial class add : MonoBehaviour
                 GameObject block;
                 Vector3 pos;
                 block = ((GameObject)Instantiate(GameObject.Find("cbe-22")));
-                block.name = ("clone" + playerInventory.Count + 1);
+                block.name = ("clone" + (playerInventory.Count + 1));
                 block.tag = ("clone");
                 pos = block.transform.position;
                 pos.z = i;
