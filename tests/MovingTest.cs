@@ -9,6 +9,12 @@ public class MovingTest : Play
         return Vector3.Distance(cell, from) == 1 && cell.y == from.y;
     }
 
+    // The way a mover faces as it goes +x (anal 1), -z, -x, +z or down.
+    public static Quaternion Facing(int anal)
+    {
+        return Quaternion.Euler(0, new[] { 0, 90, 180, -90, 0, 0 }[anal], 0);
+    }
+
     [Fact]
     public void WaterFlowsToAFreeCellLeavingWater()
     {
@@ -27,6 +33,13 @@ public class MovingTest : Play
         Assert.Equal(5, TypeAt(5, 1, 5));
         Assert.NotNull(At(5, 1, 5));
         Assert.True(Beside(GameObject.Find("lava").GetComponent<lavaaa>().pasa, new Vector3(5, 1, 5)));
+
+        // A type that lava leaves no block of: it flows on, and its last block stays.
+        Vector3 cell = GameObject.Find("lava").GetComponent<lavaaa>().pasa;
+        Run("click tupini-76", "frame 25");
+        Assert.NotNull(At(5, 1, 5));
+        Assert.Equal(-1, TypeAt(cell.x, cell.y, cell.z));
+        Assert.True(Beside(GameObject.Find("lava").GetComponent<lavaaa>().pasa, cell));
     }
 
     [Fact]
@@ -86,19 +99,28 @@ public class MovingFromTheStartTest : Play
     }
 
     [Fact]
-    public void WaterAndLavaTakeOnlyFreeCells()
+    public void MoversTakeOnlyFreeCellsAndFaceTheWayTheyGo()
     {
-        // Pockets at (9,1,9) and (-9,1,-9): blocks on three sides, the fourth free; the water and the lava
-        // start there once they are built.
+        // Pockets at (9,1,9), (-9,1,-9) and (9,1,-9): blocks on three sides, the fourth free; the water, the
+        // lava and the zombie start there once they are built.
         GameObject.Find("water").SetActive(false);
         GameObject.Find("lava").SetActive(false);
+        GameObject.Find("zombie").SetActive(false);
         Run("click 8,0,9", "click Ao", "click 9,0,8", "click Ao", "click 9,0,10", "click Ao",
             "click -8,0,-9", "click Ao", "click -9,0,-8", "click Ao", "click -9,0,-10", "click Ao",
-            "move water 9,1,9", "move lava -9,1,-9", "send water SetActive true", "send lava SetActive true", "frame 25");
+            "click 8,0,-9", "click Ao", "click 10,0,-9", "click Ao", "click 9,0,-8", "click Ao",
+            "move water 9,1,9", "move lava -9,1,-9", "move zombie 9,1,-9",
+            "send water SetActive true", "send lava SetActive true", "send zombie SetActive true", "frame 10");
+        Assert.Equal(MovingTest.Facing(1), GameObject.Find("water").transform.rotation);
+        Assert.Equal(MovingTest.Facing(3), GameObject.Find("lava").transform.rotation);
+        Assert.Equal(MovingTest.Facing(2), GameObject.Find("zombie").transform.rotation);
+
+        Run("frame 15");
 
         Assert.Equal(new Vector3(10, 1, 9), GameObject.Find("water").GetComponent<voda>().pasa);
         Assert.Equal(57, TypeAt(9, 1, 9));
         Assert.Equal(new Vector3(-10, 1, -9), GameObject.Find("lava").GetComponent<lavaaa>().pasa);
         Assert.Equal(1, TypeAt(-9, 1, -9));
+        Assert.Equal(new Vector3(9, 1, -10), GameObject.Find("zombie").GetComponent<zombcntrol>().nasa);
     }
 }

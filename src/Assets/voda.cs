@@ -85,10 +85,7 @@ if(kuda>300)
     newValue.x = oldValue;
     transform.position = newValue;
 
-       var oldValue2 = 0.7f;
-    var newValue2 = transform.rotation;
-    newValue2.y = oldValue2;
-    transform.rotation = newValue2;
+    transform.rotation = Quaternion.Euler(0, 90, 0);
    if(transform.position.x>=ziva+1)
  {
  transform.position=nasa;
@@ -108,10 +105,7 @@ if(kuda>300)
     newValue3.z = oldValue3;
     transform.position = newValue3;
 
-    var oldValue4 = 1.8f;
-    var newValue4 = transform.rotation;
-    newValue4.y = oldValue4;
-    transform.rotation = newValue4;
+    transform.rotation = Quaternion.Euler(0, 180, 0);
  if(transform.position.z<=ziva-1)
  {
  kubi();
@@ -133,10 +127,7 @@ if(kuda>300)
     newValue5.x = oldValue5;
     transform.position = newValue5;
 
-       var oldValue6 = -0.7f;
-    var newValue6 = transform.rotation;
-    newValue6.y = oldValue6;
-    transform.rotation = newValue6;
+    transform.rotation = Quaternion.Euler(0, -90, 0);
    if(transform.position.x<=ziva-1)
  {
 kubi();
@@ -155,10 +146,7 @@ kubi();
     var newValue7 = transform.position;
     newValue7.z = oldValue7;
     transform.position = newValue7;
-var oldValue8 = 0;
-    var newValue8 = transform.rotation;
-    newValue8.y = oldValue8;
-    transform.rotation = newValue8;
+    transform.rotation = Quaternion.Euler(0, 0, 0);
 
  if(transform.position.z>=ziva+1)
  {
@@ -179,10 +167,7 @@ var oldValue8 = 0;
     newValue9.y = oldValue9;
     transform.position = newValue9;
 
-      var oldValue10 = 0;
-    var newValue10 = transform.rotation;
-    newValue10.y = oldValue10;
-    transform.rotation = newValue10;
+    transform.rotation = Quaternion.Euler(0, 0, 0);
 
    if(transform.position.y<=ziva-1)
  {

@@ -33,6 +33,7 @@ public class lavaaa : UnityEngine.MonoBehaviour
 public virtual void  kubi (){
     int            aaa;
     aaa = ((add)BB.GetComponent(typeof(add))).TypeBox;
+    clonelo = null;
     if (aaa == 1)
     {
         clonelo = UnityEngine.Object.Instantiate(UnityEngine.GameObject.Find("Cube"));
@@ -294,6 +295,8 @@ public virtual void  kubi (){
             }
         }
     }
+    if (clonelo == null)
+        return;
     clonelo.transform.position = pasa;
     add.playerInventory.Add(pasa);
     add.types.Add(((add)BB.GetComponent(typeof(add))).TypeBox);
@@ -320,9 +323,7 @@ public virtual void  Update (){
                 UnityEngine.Vector3 position = transform.position;
                 position.x=((transform.position.x+0.05f));
                 transform.position = position;
-                UnityEngine.Quaternion rotation = transform.rotation;
-                rotation.y=(0.7f);
-                transform.rotation = rotation;
+                transform.rotation = UnityEngine.Quaternion.Euler(0, 90, 0);
                 if (transform.position.x < ziva + 1f)
                 {
                 }
@@ -340,9 +341,7 @@ public virtual void  Update (){
                 UnityEngine.Vector3 position = transform.position;
                 position.z=((transform.position.z-0.05f));
                 transform.position = position;
-                UnityEngine.Quaternion rotation = transform.rotation;
-                rotation.y=(1.8f);
-                transform.rotation = rotation;
+                transform.rotation = UnityEngine.Quaternion.Euler(0, 180, 0);
                 if (transform.position.z > ziva - 1f)
                 {
                 }
@@ -360,9 +359,7 @@ public virtual void  Update (){
                 UnityEngine.Vector3 position = transform.position;
                 position.x=((transform.position.x-0.05f));
                 transform.position = position;
-                UnityEngine.Quaternion rotation = transform.rotation;
-                rotation.y=(-0.7f);
-                transform.rotation = rotation;
+                transform.rotation = UnityEngine.Quaternion.Euler(0, -90, 0);
                 if (transform.position.x > ziva - 1f)
                 {
                 }
@@ -380,9 +377,7 @@ public virtual void  Update (){
                 UnityEngine.Vector3 position = transform.position;
                 position.z=((transform.position.z+0.05f));
                 transform.position = position;
-                UnityEngine.Quaternion rotation = transform.rotation;
-                rotation.y=(0);
-                transform.rotation = rotation;
+                transform.rotation = UnityEngine.Quaternion.Euler(0, 0, 0);
                 if (transform.position.z < ziva + 1f)
                 {
                 }

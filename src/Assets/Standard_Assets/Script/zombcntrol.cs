@@ -65,43 +65,27 @@ public class zombcntrol : MonoBehaviour
 			lavi++;
 			if (mizda == 1)
 			{
-				Quaternion rotation = transform.rotation;
-				rotation.y = 0.7f;
-				transform.rotation = rotation;
+				transform.rotation = Quaternion.Euler(0, 90, 0);
 				anim.Play("angry");
-				Quaternion rotation2 = transform.rotation;
-				rotation2.y = 0.7f;
-				transform.rotation = rotation2;
+				transform.rotation = Quaternion.Euler(0, 90, 0);
 			}
 			if (mizda == 2)
 			{
-				Quaternion rotation3 = transform.rotation;
-				rotation3.y = 1.8f;
-				transform.rotation = rotation3;
+				transform.rotation = Quaternion.Euler(0, 180, 0);
 				anim.Play("angry");
-				Quaternion rotation4 = transform.rotation;
-				rotation4.y = 1.8f;
-				transform.rotation = rotation4;
+				transform.rotation = Quaternion.Euler(0, 180, 0);
 			}
 			if (mizda == 3)
 			{
-				Quaternion rotation5 = transform.rotation;
-				rotation5.y = -0.7f;
-				transform.rotation = rotation5;
+				transform.rotation = Quaternion.Euler(0, -90, 0);
 				anim.Play("angry");
-				Quaternion rotation6 = transform.rotation;
-				rotation6.y = -0.7f;
-				transform.rotation = rotation6;
+				transform.rotation = Quaternion.Euler(0, -90, 0);
 			}
 			if (mizda == 4)
 			{
-				Quaternion rotation7 = transform.rotation;
-				rotation7.y = 0;
-				transform.rotation = rotation7;
+				transform.rotation = Quaternion.Euler(0, 0, 0);
 				anim.Play("angry");
-				Quaternion rotation8 = transform.rotation;
-				rotation8.y = 0;
-				transform.rotation = rotation8;
+				transform.rotation = Quaternion.Euler(0, 0, 0);
 			}
 		}
 		if (kuda <= 0)
@@ -120,9 +104,7 @@ public class zombcntrol : MonoBehaviour
 			Vector3 position = transform.position;
 			position.x += 0.01f;
 			transform.position = position;
-			Quaternion rotation9 = transform.rotation;
-			rotation9.y = 0.7f;
-			transform.rotation = rotation9;
+			transform.rotation = Quaternion.Euler(0, 90, 0);
 			if (!(transform.position.x < ziva + 1f))
 			{
 				transform.position = nasa;
@@ -137,9 +119,7 @@ public class zombcntrol : MonoBehaviour
 			Vector3 position2 = transform.position;
 			position2.z -= 0.01f;
 			transform.position = position2;
-			Quaternion rotation10 = transform.rotation;
-			rotation10.y = 1.8f;
-			transform.rotation = rotation10;
+			transform.rotation = Quaternion.Euler(0, 180, 0);
 			if (!(transform.position.z > ziva - 1f))
 			{
 				transform.position = nasa;
@@ -154,9 +134,7 @@ public class zombcntrol : MonoBehaviour
 			Vector3 position3 = transform.position;
 			position3.x -= 0.01f;
 			transform.position = position3;
-			Quaternion rotation11 = transform.rotation;
-			rotation11.y = -0.7f;
-			transform.rotation = rotation11;
+			transform.rotation = Quaternion.Euler(0, -90, 0);
 			if (!(transform.position.x > ziva - 1f))
 			{
 				transform.position = nasa;
@@ -171,9 +149,7 @@ public class zombcntrol : MonoBehaviour
 			Vector3 position4 = transform.position;
 			position4.z += 0.01f;
 			transform.position = position4;
-			Quaternion rotation12 = transform.rotation;
-			rotation12.y = 0;
-			transform.rotation = rotation12;
+			transform.rotation = Quaternion.Euler(0, 0, 0);
 			if (!(transform.position.z < ziva + 1f))
 			{
 				transform.position = nasa;
