@@ -258,7 +258,7 @@ public void UserForm() {
 
 
 
-                if (GUILayout.Button("Send", GUILayout.Height(20)))
+                if (GUILayout.Button("Send", GUILayout.Height(20)) && !submitted)
 
 
 
@@ -492,6 +492,7 @@ Application.OpenURL( zdr);
 				if (www.error != null)
 				{
 					Debug.Log(www.error);
+					submitted = false;
 					yield break;
 				}
 
