@@ -36,6 +36,14 @@ public class WorldTest : Play
         }
         Assert.Equal("dor", At(0, 1, -2).tag);
 
+        // A preset world that can't be downloaded: an empty world, and the interface back.
+        string server = System.Environment.GetEnvironmentVariable("WWW_SERVER");
+        System.Environment.SetEnvironmentVariable("WWW_SERVER", server + "/gone");
+        Run("click new", "gui CLEAR ALL", "pick 1");
+        System.Environment.SetEnvironmentVariable("WWW_SERVER", server);
+        Assert.Empty(add.playerInventory);
+        Assert.False(Named("loadttl").activeSelf);
+
         Run("click new", "gui CLEAR ALL", "gui CLOSE");
         Assert.DoesNotContain("grid 9 cells", GUI.Drawn);
     }

@@ -7,6 +7,7 @@ public partial class add : MonoBehaviour {
 	{
 		// prefload: loads a world into the game, the one savelocal saved (pintro 1) or the file platon
 		// of the world server; four lines types, x, y, z, each number preceded by a comma.
+		// A world that fails to download, or has fewer lines, loads as an empty world.
 		[Serializable]
 		internal sealed class Enumerator : GenericGeneratorEnumerator<WWW>
 		{
@@ -25,6 +26,11 @@ public partial class add : MonoBehaviour {
 				{
 					case 2:
 						string[] lines = www.text.Split('\n');
+						if (www.error != null || lines.Length < 4)
+						{
+							Debug.Log(www.error);
+							lines = new string[] { "", "", "", "" };
+						}
 						world(lines[0], lines[1], lines[2], lines[3]);
 						break;
 					case 1:
