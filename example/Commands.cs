@@ -54,7 +54,7 @@ public static class Commands
                     object[] args = send.Length > 2 ? new object[] { send[2] } : new object[0];
                     bool sent = Host.Send(target, send[1], args);
                     foreach (Component component in target.GetComponents())
-                        sent = sent || Host.Send(component, send[1], args);
+                        sent = Host.Send(component, send[1], args) || sent;
                     if (!sent)
                         Console.WriteLine("no method " + send[1] + " on " + send[0]);
                     Host.Frame();
