@@ -9,12 +9,6 @@ public class MovingTest : Play
         return Vector3.Distance(cell, from) == 1 && cell.y == from.y;
     }
 
-    // The way a mover faces as it goes +x (anal 1), -z, -x, +z or down.
-    public static Quaternion Facing(int anal)
-    {
-        return Quaternion.Euler(0, new[] { 0, 90, 180, -90, 0, 0 }[anal], 0);
-    }
-
     [Fact]
     public void WaterFlowsToAFreeCellLeavingWater()
     {
@@ -111,9 +105,10 @@ public class MovingFromTheStartTest : Play
             "click 8,0,-9", "click Ao", "click 10,0,-9", "click Ao", "click 9,0,-8", "click Ao",
             "move water 9,1,9", "move lava -9,1,-9", "move zombie 9,1,-9",
             "send water SetActive true", "send lava SetActive true", "send zombie SetActive true", "frame 10");
-        Assert.Equal(MovingTest.Facing(1), GameObject.Find("water").transform.rotation);
-        Assert.Equal(MovingTest.Facing(3), GameObject.Find("lava").transform.rotation);
-        Assert.Equal(MovingTest.Facing(2), GameObject.Find("zombie").transform.rotation);
+        // Each faces the way it goes: the water +x, the lava -x, the zombie -z.
+        Assert.Equal(Quaternion.Euler(0, 90, 0), GameObject.Find("water").transform.rotation);
+        Assert.Equal(Quaternion.Euler(0, -90, 0), GameObject.Find("lava").transform.rotation);
+        Assert.Equal(Quaternion.Euler(0, 180, 0), GameObject.Find("zombie").transform.rotation);
 
         Run("frame 15");
 
